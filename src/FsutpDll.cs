@@ -12,6 +12,11 @@ namespace EvleLix
     /// </summary>
     class FsutpDll
     {
+        public const int WM_DEVICECHANGE = 0x0219;
+        public const int DBT_DEVICEARRIVAL = 0x8000;
+        public const int DBT_DEVICEREMOVECOMPLETE = 0x8004;
+        public const int DBT_DEVNODES_CHANGED = 0x0007;
+
         [DllImport("User32.dll")]
         public static extern int SetForegroundWindow(int hWnd);                         // Activates the window and displays it in its current size and position.
 

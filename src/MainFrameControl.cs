@@ -494,20 +494,20 @@ namespace EvleLix
 			if (fgt != null)
 			{
 				// While firmware is updating, only the management bar responds.
-				if (fgt.UpdatingFirmware == true && navBar.NavID != MainFrameControlStrings.NavIdDeviceManagement)		// 'Settings' only ignorable
+				if (fgt.UpdatingFirmware == true && navBar.NavID != MainFrameNavControl.NAVID_DEVICE_ZALNOFEN)		// 'Settings' only ignorable
 					return;
 			}
 
 			// Switch to configuration via FGT itself via CLI
-			if (navBar.NavID == MainFrameControlStrings.NavIdDeviceCli)
+			if (navBar.NavID == MainFrameNavControl.NAVID_DEVICE_ZALNOFEN_CLI)
 				FsupdDll.FsupdFxpAccessModule((uint)FsupdDll.FsupdFxpAccessTechnology.CLI);
 
 			// Switch to configuration via FGT itself via WEB
-			if (navBar.NavID == MainFrameControlStrings.NavIdDeviceWeb)
+			if (navBar.NavID == MainFrameNavControl.NAVID_DEVICE_ZALNOFEN_WEB)
 				FsupdDll.FsupdFxpAccessModule((uint)FsupdDll.FsupdFxpAccessTechnology.WEB);
 
 			// Switch to configuration via Setup Wizard on web browser
-			if (navBar.NavID == MainFrameControlStrings.NavIdDeviceSetupWizard)
+			if (navBar.NavID == MainFrameNavControl.NAVID_DEVICE_ZALNOFEN_WIZ)
 				FsupdDll.FsupdFxpAccessModule((uint)FsupdDll.FsupdFxpAccessTechnology.SETUP_WIZARD);
 
 			// A per-device view created earlier is reused from the nav bar. The access reporting
@@ -521,7 +521,7 @@ namespace EvleLix
 			// Fds and Fdni share one view, as do Tools and ToolsVimg below. The view keeps the
 			// NavBar from whichever was clicked first, so that bar is the one highlighted
 			// afterwards.
-			if (navBar.NavID == MainFrameControlStrings.NavIdFds)
+			if (navBar.NavID == MainFrameNavControl.NAVID_FORTIGUARD)
 			{
 				Cursor.Current = Cursors.WaitCursor;
 
@@ -531,7 +531,7 @@ namespace EvleLix
 				return;
 			}
 
-			if (navBar.NavID == MainFrameControlStrings.NavIdFdni)
+			if (navBar.NavID == MainFrameNavControl.NAVID_FORTIGUARD_FIRMWARE)
 			{
 				Cursor.Current = Cursors.WaitCursor;
 
@@ -541,7 +541,7 @@ namespace EvleLix
 				return;
 			}
 
-			if (navBar.NavID == MainFrameControlStrings.NavIdDevicePane)
+			if (navBar.NavID == MainFrameNavControl.NAVID_DEVICE)
 			{
 				Cursor.Current = Cursors.WaitCursor;
 
@@ -551,7 +551,7 @@ namespace EvleLix
 				return;
 			}
 
-			if (navBar.NavID == MainFrameControlStrings.NavIdDeviceManagement)
+			if (navBar.NavID == MainFrameNavControl.NAVID_DEVICE_ZALNOFEN)
 			{
 				Cursor.Current = Cursors.WaitCursor;
 
@@ -561,7 +561,7 @@ namespace EvleLix
 				return;
 			}
 
-			if (navBar.NavID == MainFrameControlStrings.NavIdDeviceCli)
+			if (navBar.NavID == MainFrameNavControl.NAVID_DEVICE_ZALNOFEN_CLI)
 			{
 				Cursor.Current = Cursors.WaitCursor;
 
@@ -571,7 +571,7 @@ namespace EvleLix
 				return;
 			}
 
-			if (navBar.NavID == MainFrameControlStrings.NavIdDeviceWeb)
+			if (navBar.NavID == MainFrameNavControl.NAVID_DEVICE_ZALNOFEN_WEB)
 			{
 				Cursor.Current = Cursors.WaitCursor;
 
@@ -581,7 +581,7 @@ namespace EvleLix
 				return;
 			}
 
-			if (navBar.NavID == MainFrameControlStrings.NavIdDeviceSetupWizard)
+			if (navBar.NavID == MainFrameNavControl.NAVID_DEVICE_ZALNOFEN_WIZ)
 			{
 				Cursor.Current = Cursors.WaitCursor;
 
@@ -591,12 +591,12 @@ namespace EvleLix
 				return;
 			}
 
-			if (navBar.NavID == MainFrameControlStrings.NavIdSerialConsolePane)
+			if (navBar.NavID == MainFrameNavControl.NAVID_CONSOLE)
 			{
 				return;
 			}
 
-			if (navBar.NavID == MainFrameControlStrings.NavIdSerialConsoleSerial)
+			if (navBar.NavID == MainFrameNavControl.NAVID_CONSOLE_ZALNOFEN)
 			{
 				Cursor.Current = Cursors.WaitCursor;
 
@@ -607,7 +607,7 @@ namespace EvleLix
 			}
 
 
-			if (navBar.NavID == MainFrameControlStrings.NavIdTools)
+			if (navBar.NavID == MainFrameNavControl.NAVID_TOOLS)
 			{
 				Cursor.Current = Cursors.WaitCursor;
 
@@ -617,7 +617,7 @@ namespace EvleLix
 				return;
 			}
 
-			if (navBar.NavID == MainFrameControlStrings.NavIdToolsVimg)
+			if (navBar.NavID == MainFrameNavControl.NAVID_TOOLS_WATERMARK)
 			{
 				Cursor.Current = Cursors.WaitCursor;
 
@@ -627,7 +627,7 @@ namespace EvleLix
 				return;
 			}
 
-			if (navBar.NavID == MainFrameControlStrings.NavIdToolsUpnp)
+			if (navBar.NavID == MainFrameNavControl.NAVID_TOOLS_FORTICAMERA)
 			{
 				Cursor.Current = Cursors.WaitCursor;
 

@@ -104,6 +104,39 @@ namespace EvleLix
 			}
 		}
 
+		/// <summary>
+		/// Adds a child bar below the ones added before. Its clicks climb the panes through
+		/// OnChildNavBarClick.
+		/// </summary>
+		protected MainFrameNavBar AddChildNavBar(string text, int navID)
+		{
+			MainFrameNavBar childBar = new MainFrameNavBar();
+			childBar.NavPane = this;
+			childBar.Primary = false;
+			childBar.NavID = navID;
+			childBar.Dock = DockStyle.Top;
+			childBar.TextLabel.Font = MainFrameForm.FontNavH3;
+			childBar.TextLabel.ForeColor = MainFrameForm.ColorNavH3;
+			childBar.TextLabel.Text = text;
+			navPanel.Controls.Add(childBar);
+			// Index 0 docks last, so the bars stand in the order they were added.
+			navPanel.Controls.SetChildIndex(childBar, 0);
+			return childBar;
+		}
+
+		/// <summary>
+		/// Highlights the header or the child bar equal to navBar and clears all the others.
+		/// </summary>
+		protected void HighlightChildNavBars(MainFrameNavBar navBar)
+		{
+			this.navBar.Highlighted = this.navBar == navBar;
+			foreach (Control c in navPanel.Controls)
+			{
+				if (c is MainFrameNavBar)
+					(c as MainFrameNavBar).Highlighted = c == navBar;
+			}
+		}
+
 		#endregion
 
 		#region Component Designer generated code

@@ -208,7 +208,7 @@ namespace EvleLix
 				rememberCheckBox.Checked = true; // by default remember this device
 			}
 
-			if (!UsbZalnoFen.IsCyleViav43orLater())
+			if (!UsbZalnoFen.IsGaldaviaOSv43orLater())
 			{
 				HideCheckForUpdate();
 		  }
@@ -785,7 +785,7 @@ namespace EvleLix
 			UInt32 majorMinorBuild =
 				((UInt32)(imageInfo.Major << 24) & 0xFF000000)
 				| ((UInt32)(imageInfo.Minor << 16) & 0x00FF0000)
-				| ((UInt16)imageInfo.Build & 0xFFFF);
+				| ((UInt32)imageInfo.Build & 0xFFFF);
 			UInt32 fwvu = UsbZalnoFen.FirmwareVersionU32;
 
 			// Ask only after the file has passed validation.
@@ -935,7 +935,7 @@ namespace EvleLix
 
 		private void EmulateClickOnNavBar(int navID)
 		{
-			FsguiNavBar navBar = GuiController.GetZalnoFenNavBar(UsbZalnoFen, navID);
+			MainFrameNavBar navBar = GuiController.GetZalnoFenNavBar(UsbZalnoFen, navID);
 			GuiController.OnNavBarClicked(navBar);
 		}
 

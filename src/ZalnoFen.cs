@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using EvlaNia;
+
 
 namespace EvleLix
 {
@@ -173,7 +173,7 @@ namespace EvleLix
 
         public bool IsSerialConsoleDevice()
         {
-            return (EvlaNia.FsutpDll.FsutpDeviceIsSerialConsole(deviceId) != 0);
+            return (FsutpDll.FsutpDeviceIsSerialConsole(deviceId) != 0);
         }
 
         /// <summary>
@@ -320,7 +320,7 @@ namespace EvleLix
 
         public bool IsPlatformMatch(string platformId) // 'FGT100'
         {
-            return (EvlaNia.FsutpDll.FsutpDeviceIsPlatformMatch(deviceId, platformId) != 0);
+            return (FsutpDll.FsutpDeviceIsPlatformMatch(deviceId, platformId) != 0);
         }
 
         public bool IsZalnoFen20C()
@@ -559,7 +559,7 @@ namespace EvleLix
                 // Looks up per-model info by platform id with a "$" prefix. If the lookup fails,
                 // or the bitmap can't be built, the code falls back to the family pictures chosen
                 // by the two-letter prefix.
-                if (EvlaNia.FsupdDll.FsupdFgtModelInfo("$" + this.PlatformId, out fmi) == 0)
+                if (FsupdDll.FsupdFgtModelInfo("$" + this.PlatformId, out fmi) == 0)
                 {
                     try
                     {
@@ -920,7 +920,7 @@ namespace EvleLix
 
         public bool IsGaldaviaOSv43orLater()
         {
-            int retVal = EvlaNia.FsutpDll.FsutpDeviceIsGaldaviaOSv43orLater(deviceId);
+            int retVal = FsutpDll.FsutpDeviceIsGaldaviaOSv43orLater(deviceId);
 
             return (retVal != 0);
         }
@@ -1015,26 +1015,26 @@ namespace EvleLix
         {
             // Overwrites deviceInfo, which the platform checks, the update context and the
             // remember calls all read from.
-            int errorCode = EvlaNia.FsutpDll.FsutpDeviceGetDeviceInfo(deviceId, out deviceInfo);
+            int errorCode = FsutpDll.FsutpDeviceGetDeviceInfo(deviceId, out deviceInfo);
 
             return errorCode;
         }
 
         public int ModemDetect(ref FsFgtModemInfo mi)
         {
-            int errorCode = EvlaNia.FsutpDll.FsutpDeviceFgtModemDetect(deviceId, ref mi);
+            int errorCode = FsutpDll.FsutpDeviceFgtModemDetect(deviceId, ref mi);
             return errorCode;
         }
 
         public int DhcpRenew(ref FsFgtNetInterfaceInfo ni)
         {
-            int errorCode = EvlaNia.FsutpDll.FsutpDeviceFgtDhcpRenew(deviceId, ref ni);
+            int errorCode = FsutpDll.FsutpDeviceFgtDhcpRenew(deviceId, ref ni);
             return errorCode;
         }
 
         public int QueryDynamicNetInterfaceInfo(ref FsFgtNetInterfaceInfo ni)
         {
-            int errorCode = EvlaNia.FsutpDll.FsutpDeviceFgtQueryDynamicNetInterfaceInfo(deviceId, ref ni);
+            int errorCode = FsutpDll.FsutpDeviceFgtQueryDynamicNetInterfaceInfo(deviceId, ref ni);
             return errorCode;
         }
 
@@ -1044,17 +1044,17 @@ namespace EvleLix
             // and the method returns early.
             NetworkInterfaceList.Clear();
 
-            int errorCode = EvlaNia.FsutpDll.FsutpDeviceLoadConfig(deviceId, loadOptions);
+            int errorCode = FsutpDll.FsutpDeviceLoadConfig(deviceId, loadOptions);
             if (errorCode < 0)
             {
                 return errorCode;
             }
-            EvlaNia.FsutpDll.FsutpDeviceGetFgtWizardSettingsInfo(deviceId, out WizardSettings.info);
+            FsutpDll.FsutpDeviceGetFgtWizardSettingsInfo(deviceId, out WizardSettings.info);
             
             FsFgtNetInterfaceInfo info;
             UInt32 index = 0;
             // Walks interfaces by index until the native getter returns a negative result.
-            while (EvlaNia.FsutpDll.FsutpDeviceGetFgtNetInterfaceInfo(deviceId, index, out info) >= 0)
+            while (FsutpDll.FsutpDeviceGetFgtNetInterfaceInfo(deviceId, index, out info) >= 0)
             {
                 // Only "physical" interfaces are kept. The index still advances for skipped
                 // entries, so InterfaceIndex holds the device-side index, not the position in this
@@ -1080,9 +1080,9 @@ namespace EvleLix
 
             // The wizard settings are pushed to the device before the save, so the saved
             // configuration includes the current WizardSettings.info.
-            EvlaNia.FsutpDll.FsutpDeviceSetFgtWizardSettingsInfo(deviceId, ref WizardSettings.info);
+            FsutpDll.FsutpDeviceSetFgtWizardSettingsInfo(deviceId, ref WizardSettings.info);
 
-            int errorCode = EvlaNia.FsutpDll.FsutpDeviceSaveConfig(deviceId, saveOptions);
+            int errorCode = FsutpDll.FsutpDeviceSaveConfig(deviceId, saveOptions);
 
             return errorCode;
         }
@@ -1094,14 +1094,14 @@ namespace EvleLix
             {
                 return 0;
             }
-            int errorCode = EvlaNia.FsupdDll.FsupdFgtRememberDevice(ref this.deviceInfo, (isRemembered == true) ? 1 : 0);
+            int errorCode = FsupdDll.FsupdFgtRememberDevice(ref this.deviceInfo, (isRemembered == true) ? 1 : 0);
             return errorCode;
         }
 
         public bool IsRemembered()
         {
             // Only a positive result counts as remembered. Zero and negative both give false here.
-            int errorCode = EvlaNia.FsupdDll.FsupdFgtIsRemembered(ref this.deviceInfo);
+            int errorCode = FsupdDll.FsupdFgtIsRemembered(ref this.deviceInfo);
 
             return (errorCode > 0);
         }
@@ -1110,7 +1110,7 @@ namespace EvleLix
         {
             // Only exactly 0 means disabled. A negative result makes both this and IsRemembered
             // false.
-            int errorCode = EvlaNia.FsupdDll.FsupdFgtIsRemembered(ref this.deviceInfo);
+            int errorCode = FsupdDll.FsupdFgtIsRemembered(ref this.deviceInfo);
 
             return (errorCode == 0);
         }
@@ -1118,7 +1118,7 @@ namespace EvleLix
         public RegStatus GetRegStatus()
         {
             // -1, and any result other than 0 or 1, maps to Unknown.
-            int errorCode = EvlaNia.FsupdDll.FsupdFgtIsRegistered(this.SerialNo);
+            int errorCode = FsupdDll.FsupdFgtIsRegistered(this.SerialNo);
             if (errorCode == -1)
             {
                 return RegStatus.Unknown;
@@ -1146,7 +1146,7 @@ namespace EvleLix
             // that returned 0.
             this.newFirmwareVersion = "";
 
-            int errorCode = EvlaNia.FsupdDll.FsupdFgtStartCheckForUpdate(ref fgtUpdateContext);
+            int errorCode = FsupdDll.FsupdFgtStartCheckForUpdate(ref fgtUpdateContext);
 
             return errorCode;
         }
@@ -1162,7 +1162,7 @@ namespace EvleLix
 
             this.newFirmwareVersion = "";
 
-            int errorCode = EvlaNia.FsupdDll.FsupdFgtIsCheckForUpdateDone(ref fgtUpdateContext);
+            int errorCode = FsupdDll.FsupdFgtIsCheckForUpdateDone(ref fgtUpdateContext);
 
             errorDesc = this.fgtUpdateContext.ErrorDesc;
 
@@ -1180,7 +1180,7 @@ namespace EvleLix
 
             this.newFirmwareVersion = "";
 
-            int errorCode = EvlaNia.FsupdDll.FsupdFgtCheckForUpdate(ref fgtUpdateContext, progressCallback, ref progressStatus);
+            int errorCode = FsupdDll.FsupdFgtCheckForUpdate(ref fgtUpdateContext, progressCallback, ref progressStatus);
             // The version is taken only on success. On any error NewFirmwareVersion stays empty.
             if (errorCode == 0)
             {
@@ -1202,7 +1202,7 @@ namespace EvleLix
 
             this.newFirmwareVersion = "";
 
-            int errorCode = EvlaNia.FsupdDll.FsupdFgtCheckForUpdate(ref fgtUpdateContext, progressCallback, ref progressStatus);
+            int errorCode = FsupdDll.FsupdFgtCheckForUpdate(ref fgtUpdateContext, progressCallback, ref progressStatus);
             // As in CheckForUpdate, the version is recorded only when the call returns 0.
             if (errorCode == 0)
             {

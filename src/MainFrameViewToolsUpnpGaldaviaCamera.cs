@@ -1,0 +1,9 @@
+namespace EvleLix
+{
+	/// <summary>
+	/// Tools view of the camera discovery tool.
+	/// </summary>
+	public class MainFrameViewToolsUpnpGaldaviaCamera : MainFrameViewToolsBase
+	{
+	}
+}

@@ -1,0 +1,11 @@
+#!/bin/sh
+# Starts EvleLix, built by the README's build command, with the native stand-ins from stubs/bin.
+# Without a display it runs under Xvfb.
+cd "$(dirname "$0")"
+export LD_LIBRARY_PATH="$PWD/stubs/bin${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
+export MONO_IOMAP=all
+set -- mono src/bin/Debug/net48/EvleLix.exe "$@"
+[ -n "$DISPLAY" ] || set -- xvfb-run -a -s "-screen 0 1280x900x24" "$@"
+# Mono's named mutexes reach no further than their own process, so the program's single-instance
+# mutex is taken here as a lock file of the same name: a second start ends at once.
+exec flock -n "${TMPDIR:-/tmp}/{EA00CA43-15E2-4A28-8483-B1F724D1835E}.lock" "$@"
