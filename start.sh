@@ -4,6 +4,9 @@
 cd "$(dirname "$0")"
 export LD_LIBRARY_PATH="$PWD/stubs/bin${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 export MONO_IOMAP=all
+# The update server folder and the local store of the update library's replacement.
+export EVLANIA_UPDATE_SERVER="${EVLANIA_UPDATE_SERVER:-$PWD/stubs/sample/server}"
+export EVLANIA_STORE="${EVLANIA_STORE:-${XDG_DATA_HOME:-$HOME/.local/share}/evlania}"
 set -- mono src/bin/Debug/net48/EvleLix.exe "$@"
 [ -n "$DISPLAY" ] || set -- xvfb-run -a -s "-screen 0 1280x900x24" "$@"
 # Mono's named mutexes reach no further than their own process, so the program's single-instance
