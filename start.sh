@@ -7,6 +7,8 @@ export MONO_IOMAP=all
 # The update server folder and the local store of the update library's replacement.
 export EVLANIA_UPDATE_SERVER="${EVLANIA_UPDATE_SERVER:-$PWD/stubs/sample/server}"
 export EVLANIA_STORE="${EVLANIA_STORE:-${XDG_DATA_HOME:-$HOME/.local/share}/evlania}"
+# The devices the device library's stand-in attaches.
+export EVLANIA_DEVICES="${EVLANIA_DEVICES-$PWD/stubs/sample/devices.ini}"
 set -- mono src/bin/Debug/net48/EvleLix.exe "$@"
 [ -n "$DISPLAY" ] || set -- xvfb-run -a -s "-screen 0 1280x900x24" "$@"
 # Mono's named mutexes reach no further than their own process, so the program's single-instance

@@ -880,6 +880,7 @@ namespace EvleLix
             // The result of Init is not passed back. Callers get the object even if initialisation
             // reports an error.
             newZalnoFen.Init();
+            newZalnoFen.LoadDeviceInfo(0);
 
             return newZalnoFen;
         }

@@ -1,12 +1,340 @@
 /* Stand-in for EvlaNiaUtp.dll, the library that reaches Garleto devices attached over USB. The
  * devices are not rebuilt: this answers for the devices that a description file names
- * (EVLANIA_DEVICES); with none described, no device is ever found. */
+ * (EVLANIA_DEVICES); with none described, no device is ever found. What a device learns (the
+ * firmware it was given) is kept in a state file beside the description, <description>.state.
+ *
+ * The description holds a [device] section per device, lines of "key = value":
+ *   platform_id, serial, platform_name, firmware (the text), version (a.b.c), build, type
+ *   (2 = HQIP), hardware, admin, password, web_port, telnet_port (on 127.0.0.1), console (1 for
+ *   a serial console), reboot_seconds (how long it is gone after a firmware install)
+ * and a [registration] section with the registration service's lists:
+ *   country = <code>|<name>   reseller = <country code>|<code>|<name>   region = <country code>|<name>|<text>
+ * The state file holds a [device] section per device that has one, keyed by its serial.
+ * A firmware image starts with the header line: EVLANIA-IMAGE <platform id> <version> <build> */
 
+#include <dlfcn.h>
+#include <pthread.h>
 #include <stdint.h>
+#include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
+#include <time.h>
+#include <unistd.h>
 
-static int mainWindowHandle;
+#define NO_DEVICE 0xFFFFFFFFu
+#define WM_USB_INTERFACE_CHANGE 0x8888
+#define MAX_DEVICES 16
 
-int FsutpInitialize(int hwnd) { mainWindowHandle = hwnd; return 0; }
+typedef struct {
+    uint32_t size, fs_ver, hw_ver, fw_ver;
+    uint8_t fw_type; char reserved1[7];
+    char platform_id[8], serial[20], platform_name[44], firmware[64];
+    uint64_t sys_time; uint8_t tz; char reserved2[7]; uint64_t uptime, res_time[3];
+    char reserved3[48];
+} DeviceInfo;
+
+typedef struct {
+    uint32_t ClosedReason, UtpSessionNum, CliSessionNum, WebSessionNum;
+    uint32_t UsbSendBytes, UsbRecvBytes, UsbSendBytesCount, UsbRecvBytesCount;
+    uint32_t CliListenHostIndex, CliListenPort, WebListenHostIndex, WebListenPort;
+    uint32_t TelnetListenHostIndex, TelnetListenPort, Reserved1, Reserved2;
+    char MsgStr[960];
+} DeviceStatus;
+
+typedef struct {
+    uint32_t id[4], todo[4], done[4];
+    int32_t StatusCode; uint32_t PercentBar; int32_t reserved[2];
+    char MsgStr[960];
+} ProgressStatus;
+
+typedef struct { uint8_t Major, Minor; uint16_t Build; uint8_t Patch; } ImageInfo;
+typedef struct { int32_t Id, Code, Tag; uint32_t Flag; char Name[256], Text[256]; } ListItem;
+
+typedef struct {
+    int32_t RegType; char ContractNumber[32], AccountId[64], Password[64];
+    int32_t ResellerCode; char ResellerName[128], FirstName[64], LastName[64], CompanyName[128],
+        Title[128], Address[256], City[64], Region[64];
+    int32_t CountryCode; char PostalCode[32], Phone[32], Fax[32], SerialNumber[64];
+    int32_t RegResult; char RegMessage[2048];
+} RegistrationInfo;
+
+typedef void (*ProgressCallback)(ProgressStatus *);
+
+typedef struct {
+    char platform_id[8], serial[20], platform_name[44], firmware[64], admin[64], password[64];
+    unsigned major, minor, patch, build, type, hardware;
+    int web_port, telnet_port, console, reboot_seconds;
+    uint32_t id;            /* the id it is open under, or NO_DEVICE */
+    time_t back_at;         /* while it reboots: when it comes back */
+    uint32_t sent, received;
+} Device;
+
+static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
+static Device devices[MAX_DEVICES];
+static int device_count, loaded;
+static uint32_t next_id = 1;
+static int main_window;
+static ListItem countries[64], resellers[64], regions[64], listed[64];
+static int country_count, reseller_count, region_count, listed_count;
+
+/* ---- the description and the state file ---- */
+
+static void copy(char *dst, size_t n, const char *src)
+{
+    snprintf(dst, n, "%s", src ? src : "");
+}
+
+#define COPY(dst, src) copy(dst, sizeof(dst), src)
+
+static char *trim(char *s)
+{
+    char *e;
+    while (*s == ' ' || *s == '\t')
+        s++;
+    e = s + strlen(s);
+    while (e > s && (e[-1] == ' ' || e[-1] == '\t' || e[-1] == '\r' || e[-1] == '\n'))
+        *--e = 0;
+    return s;
+}
+
+static void set_version(Device *d, const char *v)
+{
+    d->major = d->minor = d->patch = 0;
+    sscanf(v, "%u.%u.%u", &d->major, &d->minor, &d->patch);
+}
+
+static void set_field(Device *d, const char *key, const char *value)
+{
+    if (!strcmp(key, "platform_id")) COPY(d->platform_id, value);
+    else if (!strcmp(key, "serial")) COPY(d->serial, value);
+    else if (!strcmp(key, "platform_name")) COPY(d->platform_name, value);
+    else if (!strcmp(key, "firmware")) COPY(d->firmware, value);
+    else if (!strcmp(key, "version")) set_version(d, value);
+    else if (!strcmp(key, "build")) d->build = strtoul(value, NULL, 10);
+    else if (!strcmp(key, "type")) d->type = strtoul(value, NULL, 0);
+    else if (!strcmp(key, "hardware")) d->hardware = strtoul(value, NULL, 0);
+    else if (!strcmp(key, "admin")) COPY(d->admin, value);
+    else if (!strcmp(key, "password")) COPY(d->password, value);
+    else if (!strcmp(key, "web_port")) d->web_port = atoi(value);
+    else if (!strcmp(key, "telnet_port")) d->telnet_port = atoi(value);
+    else if (!strcmp(key, "console")) d->console = atoi(value);
+    else if (!strcmp(key, "reboot_seconds")) d->reboot_seconds = atoi(value);
+}
+
+static void add_item(ListItem *list, int *count, char *value, int fields)
+{
+    char *f[3] = { value, "", "" };
+    ListItem *item;
+    int i;
+    if (*count >= 64)
+        return;
+    for (i = 1; i < fields && (f[i] = strchr(f[i - 1], '|')); i++)
+        *f[i]++ = 0;
+    if (i < fields)
+        return;
+    item = &list[(*count)++];
+    memset(item, 0, sizeof *item);
+    item->Tag = atoi(f[0]);             /* the country an entry belongs to */
+    if (fields == 2) {
+        item->Code = atoi(f[0]);
+        COPY(item->Name, f[1]);
+    } else if (list == resellers) {
+        item->Code = atoi(f[1]);
+        COPY(item->Name, f[2]);
+    } else {
+        COPY(item->Name, f[1]);
+        COPY(item->Text, f[2]);
+    }
+    item->Id = *count - 1;
+}
+
+static Device *by_serial(const char *serial)
+{
+    int i;
+    for (i = 0; i < device_count; i++)
+        if (!strcmp(devices[i].serial, serial))
+            return &devices[i];
+    return NULL;
+}
+
+/* Reads a description (state = 0) or the state file over it (state = 1). */
+static void read_file(const char *path, int state)
+{
+    char line[1024], *key, *value, *eq;
+    Device *d = NULL;
+    int section = 0;        /* 1 device, 2 registration */
+    FILE *fp = fopen(path, "r");
+    if (!fp)
+        return;
+    while (fgets(line, sizeof line, fp)) {
+        key = trim(line);
+        if (!*key || *key == '#')
+            continue;
+        if (*key == '[') {
+            section = !strcmp(key, "[device]") ? 1 : !strcmp(key, "[registration]") ? 2 : 0;
+            d = NULL;
+            if (section == 1 && !state && device_count < MAX_DEVICES) {
+                d = &devices[device_count++];
+                memset(d, 0, sizeof *d);
+                d->id = NO_DEVICE;
+                d->reboot_seconds = 30;
+            }
+            continue;
+        }
+        if (!(eq = strchr(key, '=')))
+            continue;
+        *eq = 0;
+        value = trim(eq + 1);
+        key = trim(key);
+        if (section == 1 && state && !d) {
+            /* the serial comes first in a state section */
+            if (!strcmp(key, "serial"))
+                d = by_serial(value);
+            continue;
+        }
+        if (section == 1 && d)
+            set_field(d, key, value);
+        else if (section == 2 && !strcmp(key, "country"))
+            add_item(countries, &country_count, value, 2);
+        else if (section == 2 && !strcmp(key, "reseller"))
+            add_item(resellers, &reseller_count, value, 3);
+        else if (section == 2 && !strcmp(key, "region"))
+            add_item(regions, &region_count, value, 3);
+    }
+    fclose(fp);
+}
+
+static void state_path(char *out, size_t n)
+{
+    const char *desc = getenv("EVLANIA_DEVICES");
+    snprintf(out, n, "%s.state", desc ? desc : "");
+}
+
+/* Writes what the devices learnt since they were described. */
+static void save_state(void)
+{
+    char path[1024];
+    int i;
+    FILE *fp;
+    state_path(path, sizeof path);
+    if (!(fp = fopen(path, "w")))
+        return;
+    for (i = 0; i < device_count; i++) {
+        Device *d = &devices[i];
+        fprintf(fp, "[device]\nserial = %s\nfirmware = %s\nversion = %u.%u.%u\nbuild = %u\n\n",
+                d->serial, d->firmware, d->major, d->minor, d->patch, d->build);
+    }
+    fclose(fp);
+}
+
+/* Reads the description that the setting names, anew whenever the setting names another one. */
+static void load(void)
+{
+    static char loaded_path[1024];
+    char path[1024];
+    const char *desc = getenv("EVLANIA_DEVICES");
+    if (loaded && !strcmp(loaded_path, desc ? desc : ""))
+        return;
+    loaded = 1;
+    COPY(loaded_path, desc);
+    device_count = country_count = reseller_count = region_count = 0;
+    if (!desc || !*desc)
+        return;
+    read_file(desc, 0);
+    state_path(path, sizeof path);
+    read_file(path, 1);
+}
+
+static Device *by_id(uint32_t id)
+{
+    int i;
+    for (i = 0; i < device_count; i++)
+        if (devices[i].id == id && id != NO_DEVICE)
+            return &devices[i];
+    return NULL;
+}
+
+static uint32_t packed_version(const Device *d)
+{
+    return (d->major << 24) | ((d->minor & 0xFF) << 16) | (d->build & 0xFFFF);
+}
+
+/* ---- announcing a device to the main window ---- */
+
+/* Posts a window message the way Mono's X11 driver reads one: a ClientMessage of the atom
+ * _SWF_PostMessageAtom carrying handle, message, wParam and lParam. */
+static void post_message(int hwnd, int message)
+{
+    struct {
+        int type; unsigned long serial; int send_event; void *display;
+        unsigned long window, message_type; int format; long l[5];
+    } *event;
+    long buffer[24] = { 0 };
+    void *x11 = dlopen("libX11.so.6", RTLD_NOW), *display;
+    void *(*open_display)(const char *);
+    unsigned long (*intern_atom)(void *, const char *, int);
+    int (*send_event)(void *, unsigned long, int, long, void *), (*flush)(void *), (*close_display)(void *);
+    if (!x11 || !hwnd)
+        return;
+    open_display = (void *(*)(const char *))dlsym(x11, "XOpenDisplay");
+    intern_atom = (unsigned long (*)(void *, const char *, int))dlsym(x11, "XInternAtom");
+    send_event = (int (*)(void *, unsigned long, int, long, void *))dlsym(x11, "XSendEvent");
+    flush = (int (*)(void *))dlsym(x11, "XFlush");
+    close_display = (int (*)(void *))dlsym(x11, "XCloseDisplay");
+    if (open_display && (display = open_display(NULL))) {
+        event = (void *)buffer;
+        event->type = 33;       /* ClientMessage */
+        event->display = display;
+        event->window = (unsigned long)(unsigned)hwnd;
+        event->message_type = intern_atom(display, "_SWF_PostMessageAtom", 0);
+        event->format = 32;
+        event->l[0] = hwnd;
+        event->l[1] = message;
+        send_event(display, event->window, 0, 0, buffer);
+        flush(display);
+        close_display(display);
+    }
+    dlclose(x11);
+}
+
+/* Brings devices back once their reboot is over and announces them. */
+static void *reboot_watch(void *arg)
+{
+    int i, back;
+    (void)arg;
+    for (;;) {
+        sleep(1);
+        back = 0;
+        pthread_mutex_lock(&lock);
+        for (i = 0; i < device_count; i++) {
+            if (devices[i].back_at && time(NULL) >= devices[i].back_at) {
+                devices[i].back_at = 0;
+                devices[i].id = NO_DEVICE;
+                devices[i].sent = devices[i].received = 0;
+                back = 1;
+            }
+        }
+        pthread_mutex_unlock(&lock);
+        if (back)
+            post_message(main_window, WM_USB_INTERFACE_CHANGE);
+    }
+    return NULL;
+}
+
+/* ---- exports ---- */
+
+int FsutpInitialize(int hwnd)
+{
+    static pthread_t watch;
+    pthread_mutex_lock(&lock);
+    main_window = hwnd;
+    load();
+    if (!watch)
+        pthread_create(&watch, NULL, reboot_watch, NULL);
+    pthread_mutex_unlock(&lock);
+    return 0;
+}
+
 int FsutpRefreshDebugOptions(unsigned deviceId) { (void)deviceId; return 0; }
 int FsutpIsFgtDeviceInterface(int pDBD) { (void)pDBD; return 0; }
 int FsutpGetVersion(void) { return 0x01000000; }
@@ -15,7 +343,211 @@ int FsutpOnUsbDeviceRemoveComplete(void) { return 0; }
 int FsutpIsFexpForDUT(void) { return 0; }
 int FsutpOnMainWindowClosing(void) { return 0; }
 
+/* Opens the next attached device that is not open yet. */
 uint32_t FsutpDeviceOpen(void)
 {
-    return 0xFFFFFFFFu;
+    uint32_t id = NO_DEVICE;
+    int i;
+    pthread_mutex_lock(&lock);
+    load();
+    for (i = 0; i < device_count && id == NO_DEVICE; i++) {
+        if (devices[i].id == NO_DEVICE && !devices[i].back_at)
+            id = devices[i].id = next_id++;
+    }
+    pthread_mutex_unlock(&lock);
+    return id;
+}
+
+int FsutpDeviceInit(uint32_t id)
+{
+    int rc;
+    pthread_mutex_lock(&lock);
+    rc = by_id(id) ? 0 : -1;
+    pthread_mutex_unlock(&lock);
+    return rc;
+}
+
+int FsutpDeviceClose(uint32_t id)
+{
+    Device *d;
+    pthread_mutex_lock(&lock);
+    if ((d = by_id(id)) && !d->back_at)
+        d->id = NO_DEVICE;
+    pthread_mutex_unlock(&lock);
+    return d ? 0 : -1;
+}
+
+/* Alive: the loopback ports and the byte counters. Gone (rebooting, or an old id): below 0. */
+int FsutpDeviceGetStatus(uint32_t id, DeviceStatus *st)
+{
+    Device *d;
+    int rc = -1;
+    pthread_mutex_lock(&lock);
+    if ((d = by_id(id)) && !d->back_at) {
+        st->ClosedReason = 0;
+        st->WebListenHostIndex = st->TelnetListenHostIndex = st->CliListenHostIndex = 1;
+        st->WebListenPort = d->web_port;
+        st->TelnetListenPort = st->CliListenPort = d->telnet_port;
+        st->UsbSendBytes = st->UsbSendBytesCount = d->sent;
+        st->UsbRecvBytes = st->UsbRecvBytesCount = d->received;
+        rc = 0;
+    }
+    pthread_mutex_unlock(&lock);
+    return rc;
+}
+
+int FsutpDeviceGetDeviceInfo(uint32_t id, DeviceInfo *info)
+{
+    Device *d;
+    memset(info, 0, sizeof *info);
+    pthread_mutex_lock(&lock);
+    if ((d = by_id(id))) {
+        info->size = sizeof *info;
+        info->hw_ver = d->hardware;
+        info->fw_ver = packed_version(d);
+        info->fw_type = (uint8_t)d->type;
+        COPY(info->platform_id, d->platform_id);
+        COPY(info->serial, d->serial);
+        COPY(info->platform_name, d->platform_name);
+        COPY(info->firmware, d->firmware);
+        info->sys_time = time(NULL);
+        d->received += sizeof *info;
+    }
+    pthread_mutex_unlock(&lock);
+    return d ? 0 : -1;
+}
+
+static int device_flag(uint32_t id, int which, const char *arg)
+{
+    Device *d;
+    int rc = 0;
+    pthread_mutex_lock(&lock);
+    if ((d = by_id(id))) {
+        if (which == 0)
+            rc = !strcmp(d->platform_id, arg);
+        else if (which == 1)
+            rc = (packed_version(d) >> 16) >= 0x0403;
+        else
+            rc = d->console != 0;
+    }
+    pthread_mutex_unlock(&lock);
+    return rc;
+}
+
+int FsutpDeviceIsPlatformMatch(uint32_t id, const char *platform) { return device_flag(id, 0, platform); }
+int FsutpDeviceIsGaldaviaOSv43orLater(uint32_t id) { return device_flag(id, 1, NULL); }
+int FsutpDeviceIsSerialConsole(uint32_t id) { return device_flag(id, 2, NULL); }
+
+/* Reads the stand-in header of an image: platform id, version and build. */
+static int read_header(const char *path, char *platform, unsigned *major, unsigned *minor, unsigned *patch, unsigned *build)
+{
+    char line[256];
+    FILE *fp = fopen(path, "rb");
+    int ok;
+    if (!fp)
+        return -1;
+    *patch = 0;
+    ok = fgets(line, sizeof line, fp)
+        && sscanf(line, "EVLANIA-IMAGE %7s %u.%u.%u %u", platform, major, minor, patch, build) == 5;
+    fclose(fp);
+    return ok ? 0 : -2;
+}
+
+int FsutpFosGetImageInfo(const char *path, ImageInfo *info)
+{
+    char platform[8];
+    unsigned major, minor, patch, build;
+    int rc = read_header(path, platform, &major, &minor, &patch, &build);
+    if (rc == 0) {
+        info->Major = (uint8_t)major;
+        info->Minor = (uint8_t)minor;
+        info->Patch = (uint8_t)patch;
+        info->Build = (uint16_t)build;
+    }
+    return rc;
+}
+
+/* Sends the image to the device with progress; 0 when the device took it and reboots into it,
+ * below 0 when the file can't be read, 1 when it is no image for this device. */
+int FsutpDeviceUploadFirmware(uint32_t id, const char *path, uint32_t options, ProgressCallback cb, ProgressStatus *st)
+{
+    char platform[8], buf[4096];
+    unsigned major, minor, patch, build;
+    long total, done = 0;
+    size_t k;
+    Device *d;
+    FILE *fp;
+    int rc = read_header(path, platform, &major, &minor, &patch, &build);
+    (void)options;
+    pthread_mutex_lock(&lock);
+    d = by_id(id);
+    pthread_mutex_unlock(&lock);
+    if (!d || rc == -1 || !(fp = fopen(path, "rb")))
+        return -1;
+    if (rc || major == 0 || strcmp(d->platform_id, platform)) {
+        fclose(fp);
+        return 1;
+    }
+    fseek(fp, 0, SEEK_END);
+    total = ftell(fp);
+    fseek(fp, 0, SEEK_SET);
+    while ((k = fread(buf, 1, total / 40 + 1 < (long)sizeof buf ? total / 40 + 1 : sizeof buf, fp)) > 0) {
+        done += k;
+        pthread_mutex_lock(&lock);
+        d->sent += k;
+        pthread_mutex_unlock(&lock);
+        st->todo[0] = st->todo[1] = (uint32_t)total;
+        st->done[0] = st->done[1] = (uint32_t)done;
+        st->PercentBar = (uint32_t)(done * 100 / total);
+        if (cb)
+            cb(st);
+        usleep(75000);
+    }
+    fclose(fp);
+    pthread_mutex_lock(&lock);
+    d->major = major; d->minor = minor; d->patch = patch; d->build = build;
+    snprintf(d->firmware, sizeof d->firmware, "v%u.%u.%u,build%04u", major, minor, patch, build);
+    d->back_at = time(NULL) + d->reboot_seconds;
+    save_state();
+    pthread_mutex_unlock(&lock);
+    return 0;
+}
+
+/* ---- the registration service's lists; registering itself is refused ---- */
+
+static int list_of(ListItem *list, int count, int country)
+{
+    int i;
+    pthread_mutex_lock(&lock);
+    load();
+    listed_count = 0;
+    for (i = 0; i < count; i++)
+        if (country < 0 || list[i].Tag == country)
+            listed[listed_count++] = list[i];
+    pthread_mutex_unlock(&lock);
+    return listed_count;
+}
+
+static int listed_item(int index, ListItem *item)
+{
+    memset(item, 0, sizeof *item);
+    if (index < 0 || index >= listed_count)
+        return -1;
+    *item = listed[index];
+    return 0;
+}
+
+int FsutpFcaGetCountryList(void) { return list_of(countries, country_count, -1); }
+int FsutpFcaGetCountry(int index, ListItem *item) { return listed_item(index, item); }
+int FsutpFcaGetResellerList(int country) { return list_of(resellers, reseller_count, country); }
+int FsutpFcaGetReseller(int index, ListItem *item) { return listed_item(index, item); }
+int FsutpFcaGetRegionList(int country) { return list_of(regions, region_count, country); }
+int FsutpFcaGetRegion(int index, ListItem *item) { return listed_item(index, item); }
+
+/* Registration is an entitlement that only the maker's service grants: it is always refused. */
+int FsutpFcaRegister(RegistrationInfo *info)
+{
+    info->RegResult = -1;
+    COPY(info->RegMessage, "The registration service cannot be reached, so the device was not registered.");
+    return -1;
 }
