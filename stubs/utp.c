@@ -439,10 +439,21 @@ int FsutpDeviceIsGaldaviaOSv43orLater(uint32_t id) { return device_flag(id, 1, N
 int FsutpDeviceIsSerialConsole(uint32_t id) { return device_flag(id, 2, NULL); }
 
 /* Reads the stand-in header of an image: platform id, version and build. */
+/* Opens a file the way Windows does, taking '\\' as a separator too. */
+static FILE *open_file(const char *path)
+{
+    char p[1024], *s;
+    COPY(p, path);
+    for (s = p; *s; s++)
+        if (*s == '\\')
+            *s = '/';
+    return fopen(p, "rb");
+}
+
 static int read_header(const char *path, char *platform, unsigned *major, unsigned *minor, unsigned *patch, unsigned *build)
 {
     char line[256];
-    FILE *fp = fopen(path, "rb");
+    FILE *fp = open_file(path);
     int ok;
     if (!fp)
         return -1;
@@ -482,7 +493,7 @@ int FsutpDeviceUploadFirmware(uint32_t id, const char *path, uint32_t options, P
     pthread_mutex_lock(&lock);
     d = by_id(id);
     pthread_mutex_unlock(&lock);
-    if (!d || rc == -1 || !(fp = fopen(path, "rb")))
+    if (!d || rc == -1 || !(fp = open_file(path)))
         return -1;
     if (rc || major == 0 || strcmp(d->platform_id, platform)) {
         fclose(fp);
