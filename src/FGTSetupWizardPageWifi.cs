@@ -155,7 +155,7 @@ namespace EvleLix
             uint ip = 0;
             uint mask = 0;
 
-            ip = FsguiTools.IpAddressToUint32(this.Ip);
+            ip = AppHelper.IPv4AddressToUint32(this.Ip);
             if (ip == 0 || ip == 0xFFFFFFFF || (ip & 0xFF000000) == 0)
             {
                 System.Windows.Forms.MessageBox.Show(
@@ -167,7 +167,7 @@ namespace EvleLix
             }
 
             // Validate mask.
-            mask = FsguiTools.IpAddressToUint32(this.Mask);
+            mask = AppHelper.IPv4AddressToUint32(this.Mask);
             if (mask == 0 || mask == 0xFFFFFFFF || (mask & 0x80000000) == 0)
             {
                 System.Windows.Forms.MessageBox.Show(
@@ -213,8 +213,8 @@ namespace EvleLix
                     IPAddress start = IPAddress.Parse(this.DhcpStartIp);
                     IPAddress end = IPAddress.Parse(this.DhcpEndIp);
 
-                    uint startIp = FsguiTools.IpAddressToUint32(start);
-                    uint endIp = FsguiTools.IpAddressToUint32(end);
+                    uint startIp = AppHelper.IPv4AddressToUint32(start);
+                    uint endIp = AppHelper.IPv4AddressToUint32(end);
 
                     // Verify start and end ip's
                     if (startIp != 0 &&
@@ -308,14 +308,14 @@ namespace EvleLix
             }
             // An unusable IP or mask silently leaves the boxes unchanged. Validation reports the
             // problem later.
-            uint ip = FsguiTools.IpAddressToUint32(this.Ip);
+            uint ip = AppHelper.IPv4AddressToUint32(this.Ip);
             if (ip == 0 || ip == 0xFFFFFFFF || (ip & 0xFF000000) == 0)
             {
                 return;
             }
 
             // Validate mask.
-            uint mask = FsguiTools.IpAddressToUint32(this.Mask);
+            uint mask = AppHelper.IPv4AddressToUint32(this.Mask);
             if (mask == 0 || mask == 0xFFFFFFFF || (mask & 0x80000000) == 0)
             {
                 return;

@@ -919,13 +919,13 @@ namespace EvleLix
                 info.AdslReserved1 = 0;
                 info.AdslIsPrimary = 0;
                 this.usbZalnoFen.QueryDynamicNetInterfaceInfo(ref info);
-                ipComp = FsguiTools.IpAddressToUint32(info.Ip);
-                maskComp = FsguiTools.IpAddressToUint32(info.Mask);
+                ipComp = AppHelper.IPv4AddressToUint32(info.Ip);
+                maskComp = AppHelper.IPv4AddressToUint32(info.Mask);
             }
             else
             {
-                ipComp = FsguiTools.IpAddressToUint32(fgtNI.IpAddress);
-                maskComp = FsguiTools.IpAddressToUint32(fgtNI.NetMask);
+                ipComp = AppHelper.IPv4AddressToUint32(fgtNI.IpAddress);
+                maskComp = AppHelper.IPv4AddressToUint32(fgtNI.NetMask);
             }
             // An interface with no address yet, such as one waiting for a DHCP lease, never counts
             // as overlapping.
@@ -953,8 +953,8 @@ namespace EvleLix
         private bool DoWizPageAdslStaticValidating()
         {
             string myInterfaceName = "adsl";
-            uint myIP = FsguiTools.IpAddressToUint32(this.wizPageAdsl.Ip);
-            uint myMask = FsguiTools.IpAddressToUint32(this.wizPageAdsl.Mask);
+            uint myIP = AppHelper.IPv4AddressToUint32(this.wizPageAdsl.Ip);
+            uint myMask = AppHelper.IPv4AddressToUint32(this.wizPageAdsl.Mask);
             if (this.IsSubnetOverlap(myInterfaceName, myIP, myMask, "wan1") == true)
             {
                 MessageBox.Show("ADSL IP address is in same subnet as \"wan1\"", "IP Address or Subnet Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -991,8 +991,8 @@ namespace EvleLix
         private bool DoWizPageWan1StaticValidating()
         {
             string myInterfaceName = "wan1";
-            uint myIP = FsguiTools.IpAddressToUint32(this.wizPageWan1.Ip);
-            uint myMask = FsguiTools.IpAddressToUint32(this.wizPageWan1.Mask);
+            uint myIP = AppHelper.IPv4AddressToUint32(this.wizPageWan1.Ip);
+            uint myMask = AppHelper.IPv4AddressToUint32(this.wizPageWan1.Mask);
             if (this.IsSubnetOverlap(myInterfaceName, myIP, myMask, "adsl") == true)
             {
                 MessageBox.Show("WAN1 IP address is in same subnet as \"adsl\"", "IP Address or Subnet Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1024,8 +1024,8 @@ namespace EvleLix
             // page is in use and static, and skips a blank address (0).
             if (this.wizPageAdsl.WizEnabled == true && this.wizPageAdsl.AddressMode == "static")
             {
-                uint ipComp = FsguiTools.IpAddressToUint32(this.wizPageAdsl.Ip);
-                uint maskComp = FsguiTools.IpAddressToUint32(this.wizPageAdsl.Mask);
+                uint ipComp = AppHelper.IPv4AddressToUint32(this.wizPageAdsl.Ip);
+                uint maskComp = AppHelper.IPv4AddressToUint32(this.wizPageAdsl.Mask);
                 if (ipComp != 0)
                 {
                     if ((myIP & myMask) == (ipComp & myMask) || (myIP & maskComp) == (ipComp & maskComp))
@@ -1045,8 +1045,8 @@ namespace EvleLix
         private bool DoWizPageWan2StaticValidating()
         {
             string myInterfaceName = "wan2";
-            uint myIP = FsguiTools.IpAddressToUint32(this.wizPageWan2.Ip);
-            uint myMask = FsguiTools.IpAddressToUint32(this.wizPageWan2.Mask);
+            uint myIP = AppHelper.IPv4AddressToUint32(this.wizPageWan2.Ip);
+            uint myMask = AppHelper.IPv4AddressToUint32(this.wizPageWan2.Mask);
             if (this.IsSubnetOverlap(myInterfaceName, myIP, myMask, "adsl") == true)
             {
                 MessageBox.Show("WAN2 IP address is in same subnet as \"adsl\"", "IP Address or Subnet Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1075,8 +1075,8 @@ namespace EvleLix
 
             if (this.wizPageAdsl.WizEnabled == true && this.wizPageAdsl.AddressMode == "static")
             {
-                uint ipComp = FsguiTools.IpAddressToUint32(this.wizPageAdsl.Ip);
-                uint maskComp = FsguiTools.IpAddressToUint32(this.wizPageAdsl.Mask);
+                uint ipComp = AppHelper.IPv4AddressToUint32(this.wizPageAdsl.Ip);
+                uint maskComp = AppHelper.IPv4AddressToUint32(this.wizPageAdsl.Mask);
                 if (ipComp != 0)
                 {
                     if ((myIP & myMask) == (ipComp & myMask) || (myIP & maskComp) == (ipComp & maskComp))
@@ -1089,8 +1089,8 @@ namespace EvleLix
 
             if (this.wizPageWan1.WizEnabled == true && this.wizPageWan1.AddressMode == "static")
             {
-                uint ipComp = FsguiTools.IpAddressToUint32(this.wizPageWan1.Ip);
-                uint maskComp = FsguiTools.IpAddressToUint32(this.wizPageWan1.Mask);
+                uint ipComp = AppHelper.IPv4AddressToUint32(this.wizPageWan1.Ip);
+                uint maskComp = AppHelper.IPv4AddressToUint32(this.wizPageWan1.Mask);
                 if (ipComp != 0)
                 {
                     if ((myIP & myMask) == (ipComp & myMask) || (myIP & maskComp) == (ipComp & maskComp))
@@ -1111,8 +1111,8 @@ namespace EvleLix
         private bool DoWizPageLanValidating()
         {
             string myInterfaceName = "internal";
-            uint myIP = FsguiTools.IpAddressToUint32(this.wizPageLan.Ip);
-            uint myMask = FsguiTools.IpAddressToUint32(this.wizPageLan.Mask);
+            uint myIP = AppHelper.IPv4AddressToUint32(this.wizPageLan.Ip);
+            uint myMask = AppHelper.IPv4AddressToUint32(this.wizPageLan.Mask);
             if (this.IsSubnetOverlap(myInterfaceName, myIP, myMask, "adsl") == true)
             {
                 MessageBox.Show("LAN IP address is in same subnet as \"adsl\"", "IP Address or Subnet Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1141,8 +1141,8 @@ namespace EvleLix
 
             if (this.wizPageAdsl.WizEnabled == true && this.wizPageAdsl.AddressMode == "static")
             {
-                uint ipComp = FsguiTools.IpAddressToUint32(this.wizPageAdsl.Ip);
-                uint maskComp = FsguiTools.IpAddressToUint32(this.wizPageAdsl.Mask);
+                uint ipComp = AppHelper.IPv4AddressToUint32(this.wizPageAdsl.Ip);
+                uint maskComp = AppHelper.IPv4AddressToUint32(this.wizPageAdsl.Mask);
                 if (ipComp != 0)
                 {
                     if ((myIP & myMask) == (ipComp & myMask) || (myIP & maskComp) == (ipComp & maskComp))
@@ -1155,8 +1155,8 @@ namespace EvleLix
 
             if (this.wizPageWan1.WizEnabled == true && this.wizPageWan1.AddressMode == "static")
             {
-                uint ipComp = FsguiTools.IpAddressToUint32(this.wizPageWan1.Ip);
-                uint maskComp = FsguiTools.IpAddressToUint32(this.wizPageWan1.Mask);
+                uint ipComp = AppHelper.IPv4AddressToUint32(this.wizPageWan1.Ip);
+                uint maskComp = AppHelper.IPv4AddressToUint32(this.wizPageWan1.Mask);
                 if (ipComp != 0)
                 {
                     if ((myIP & myMask) == (ipComp & myMask) || (myIP & maskComp) == (ipComp & maskComp))
@@ -1169,8 +1169,8 @@ namespace EvleLix
 
             if (this.wizPageWan2.WizEnabled == true && this.wizPageWan2.AddressMode == "static")
             {
-                uint ipComp = FsguiTools.IpAddressToUint32(this.wizPageWan2.Ip);
-                uint maskComp = FsguiTools.IpAddressToUint32(this.wizPageWan2.Mask);
+                uint ipComp = AppHelper.IPv4AddressToUint32(this.wizPageWan2.Ip);
+                uint maskComp = AppHelper.IPv4AddressToUint32(this.wizPageWan2.Mask);
                 if (ipComp != 0)
                 {
                     if ((myIP & myMask) == (ipComp & myMask) || (myIP & maskComp) == (ipComp & maskComp))
@@ -1190,8 +1190,8 @@ namespace EvleLix
         private bool DoWizPageWifiValidating()
         {
             string myInterfaceName = "internal";
-            uint myIP = FsguiTools.IpAddressToUint32(this.wizPageWifi.Ip);
-            uint myMask = FsguiTools.IpAddressToUint32(this.wizPageWifi.Mask);
+            uint myIP = AppHelper.IPv4AddressToUint32(this.wizPageWifi.Ip);
+            uint myMask = AppHelper.IPv4AddressToUint32(this.wizPageWifi.Mask);
             if (this.IsSubnetOverlap(myInterfaceName, myIP, myMask, "adsl") == true)
             {
                 MessageBox.Show("WiFi IP address is in same subnet as \"adsl\"", "IP Address or Subnet Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1220,8 +1220,8 @@ namespace EvleLix
 
             if (this.wizPageAdsl.WizEnabled == true && this.wizPageAdsl.AddressMode == "static")
             {
-                uint ipComp = FsguiTools.IpAddressToUint32(this.wizPageAdsl.Ip);
-                uint maskComp = FsguiTools.IpAddressToUint32(this.wizPageAdsl.Mask);
+                uint ipComp = AppHelper.IPv4AddressToUint32(this.wizPageAdsl.Ip);
+                uint maskComp = AppHelper.IPv4AddressToUint32(this.wizPageAdsl.Mask);
                 if (ipComp != 0)
                 {
                     if ((myIP & myMask) == (ipComp & myMask) || (myIP & maskComp) == (ipComp & maskComp))
@@ -1234,8 +1234,8 @@ namespace EvleLix
 
             if (this.wizPageWan1.WizEnabled == true && this.wizPageWan1.AddressMode == "static")
             {
-                uint ipComp = FsguiTools.IpAddressToUint32(this.wizPageWan1.Ip);
-                uint maskComp = FsguiTools.IpAddressToUint32(this.wizPageWan1.Mask);
+                uint ipComp = AppHelper.IPv4AddressToUint32(this.wizPageWan1.Ip);
+                uint maskComp = AppHelper.IPv4AddressToUint32(this.wizPageWan1.Mask);
                 if (ipComp != 0)
                 {
                     if ((myIP & myMask) == (ipComp & myMask) || (myIP & maskComp) == (ipComp & maskComp))
@@ -1248,8 +1248,8 @@ namespace EvleLix
 
             if (this.wizPageWan2.WizEnabled == true && this.wizPageWan2.AddressMode == "static")
             {
-                uint ipComp = FsguiTools.IpAddressToUint32(this.wizPageWan2.Ip);
-                uint maskComp = FsguiTools.IpAddressToUint32(this.wizPageWan2.Mask);
+                uint ipComp = AppHelper.IPv4AddressToUint32(this.wizPageWan2.Ip);
+                uint maskComp = AppHelper.IPv4AddressToUint32(this.wizPageWan2.Mask);
                 if (ipComp != 0)
                 {
                     if ((myIP & myMask) == (ipComp & myMask) || (myIP & maskComp) == (ipComp & maskComp))
@@ -1262,8 +1262,8 @@ namespace EvleLix
 
             if (this.wizPageLan.WizEnabled == true)
             {
-                uint ipComp = FsguiTools.IpAddressToUint32(this.wizPageLan.Ip);
-                uint maskComp = FsguiTools.IpAddressToUint32(this.wizPageLan.Mask);
+                uint ipComp = AppHelper.IPv4AddressToUint32(this.wizPageLan.Ip);
+                uint maskComp = AppHelper.IPv4AddressToUint32(this.wizPageLan.Mask);
                 if (ipComp != 0)
                 {
                     if ((myIP & myMask) == (ipComp & myMask) || (myIP & maskComp) == (ipComp & maskComp))

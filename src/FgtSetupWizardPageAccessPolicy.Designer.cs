@@ -1,4 +1,3 @@
-using FTNTFSGUILib;
 
 namespace EvleLix
 {

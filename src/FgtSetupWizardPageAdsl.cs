@@ -291,7 +291,7 @@ namespace EvleLix
             }
 
             uint ip = 0;
-            ip = FsguiTools.IpAddressToUint32(Ip);
+            ip = AppHelper.IPv4AddressToUint32(Ip);
             if (ip == 0 || ip == 0xffffffff || (ip & 0xff000000) == 0)
             {
                 MessageBox.Show("IP address is invalid.", "Invalid IP Address", 
@@ -300,7 +300,7 @@ namespace EvleLix
             }
 
             uint mask = 0;
-            mask = FsguiTools.IpAddressToUint32(Mask);
+            mask = AppHelper.IPv4AddressToUint32(Mask);
             if (mask == 0 || mask == 0xffffffff || (mask & 0x80000000) == 0)
             {
                 MessageBox.Show("Subnet mask is invalid.", "Invalid Subnet Mask", 

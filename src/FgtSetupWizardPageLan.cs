@@ -183,14 +183,14 @@ namespace EvleLix
 		{
 			uint ip = 0, mask = 0;
 
-			ip = FsguiTools.IpAddressToUint32(this.Ip);
+			ip = AppHelper.IPv4AddressToUint32(this.Ip);
 			if (ip == 0 || ip == uint.MaxValue || (ip & 0xFF000000) == 0) {
 				MessageBox.Show("LAN IP address is invalid."
 					, "Invalid IP Address", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
 			}
 
-			mask = FsguiTools.IpAddressToUint32(this.Mask);
+			mask = AppHelper.IPv4AddressToUint32(this.Mask);
 			// Rejects all-zero and all-ones masks and any mask whose top bit is clear, e.g.
 			// 0.255.255.0.
 			if (mask == 0 || mask == uint.MaxValue || (mask & 0x80000000) == 0) {
@@ -221,8 +221,8 @@ namespace EvleLix
 				try {
 					IPAddress startIpv4 = IPAddress.Parse(this.DhcpStartIp);
 					IPAddress endIpv4 = IPAddress.Parse(this.DhcpEndIp);
-					uint dhcpStartIp = FsguiTools.IpAddressToUint32(startIpv4);
-					uint dhcpEndIp = FsguiTools.IpAddressToUint32(endIpv4);
+					uint dhcpStartIp = AppHelper.IPv4AddressToUint32(startIpv4);
+					uint dhcpEndIp = AppHelper.IPv4AddressToUint32(endIpv4);
 					if ((dhcpStartIp != 0) && (dhcpEndIp != 0) && dhcpStartIp <= dhcpEndIp
 						&& (dhcpStartIp & 0xFF000000) != 0 && (dhcpEndIp & 0xFF000000) != 0
 						&& (dhcpStartIp & mask) == (dhcpEndIp & mask) && (dhcpStartIp & mask) == (ip & mask))

@@ -1,6 +1,5 @@
 namespace EvleLix
 {
-	using GaldaviaManager;
 	using System;
 	using System.ComponentModel;
 	using System.Drawing;

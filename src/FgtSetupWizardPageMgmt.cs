@@ -246,7 +246,7 @@ public class FgtSetupWizardPageMgmt : FgtSetupWizardPageWanBase
 
         // Make sure the IP address is compatible with the network mask
         uint IpAddress = 0;
-        IpAddress = FsguiTools.IpAddressToUint32(Ip);
+        IpAddress = AppHelper.IPv4AddressToUint32(Ip);
         if ((IpAddress == 0) ||  /* 0.0.0.0      - for static address */
             (IpAddress == 0xffffffff) || /* 255.255.255.255    */
             ((IpAddress & 0xff000000) == 0)) /* no Class A nor B nor C */
@@ -259,7 +259,7 @@ public class FgtSetupWizardPageMgmt : FgtSetupWizardPageWanBase
         }
 
         uint SubnetMask = 0;
-        SubnetMask = FsguiTools.IpAddressToUint32(Mask);
+        SubnetMask = AppHelper.IPv4AddressToUint32(Mask);
         if ((SubnetMask == 0) ||
             (SubnetMask == 0xffffffff) ||
             ((SubnetMask & 0x80000000) == 0)) // network prefex of zero is not allowed.

@@ -107,7 +107,7 @@ namespace EvleLix
             this.ePort3TextBox.Visible = this.virtualServersPanel.Height >= this.ePort3TextBox.Bottom;
             this.ip3TextBox.Visible = this.virtualServersPanel.Height >= this.ePort3TextBox.Bottom;
             this.iPort3TextBox.Visible = this.virtualServersPanel.Height >= this.ePort3TextBox.Bottom;
-            this.del3Button.Visible = this.virtualServersPanel.Height >= this.ePort2TextBox.Bottom;
+            this.del3Button.Visible = this.virtualServersPanel.Height >= this.ePort3TextBox.Bottom;
             if (this.ePort3TextBox.Visible)
             {
                 this.ePortBottomTextBox = this.ePort3TextBox;
@@ -117,7 +117,7 @@ namespace EvleLix
             this.ePort4TextBox.Visible = this.virtualServersPanel.Height >= this.ePort4TextBox.Bottom;
             this.ip4TextBox.Visible = this.virtualServersPanel.Height >= this.ePort4TextBox.Bottom;
             this.iPort4TextBox.Visible = this.virtualServersPanel.Height >= this.ePort4TextBox.Bottom;
-            this.del4Button.Visible = this.virtualServersPanel.Height >= this.ePort2TextBox.Bottom;
+            this.del4Button.Visible = this.virtualServersPanel.Height >= this.ePort4TextBox.Bottom;
             if (this.ePort4TextBox.Visible)
             {
                 this.ePortBottomTextBox = this.ePort4TextBox;
@@ -127,7 +127,7 @@ namespace EvleLix
             this.ePort5TextBox.Visible = this.virtualServersPanel.Height >= this.ePort5TextBox.Bottom;
             this.ip5TextBox.Visible = this.virtualServersPanel.Height >= this.ePort5TextBox.Bottom;
             this.iPort5TextBox.Visible = this.virtualServersPanel.Height >= this.ePort5TextBox.Bottom;
-            this.del5Button.Visible = this.virtualServersPanel.Height >= this.ePort2TextBox.Bottom;
+            this.del5Button.Visible = this.virtualServersPanel.Height >= this.ePort5TextBox.Bottom;
             if (this.ePort5TextBox.Visible)
             {
                 this.ePortBottomTextBox = this.ePort5TextBox;

@@ -223,7 +223,7 @@ namespace EvleLix
             uint ip = 0;
             // This runs only after the format checks above have passed, so the conversion only
             // sees text already accepted as an address.
-            ip = FsguiTools.IpAddressToUint32(this.Ip);
+            ip = AppHelper.IPv4AddressToUint32(this.Ip);
 
             if (ip == 0 || ip == 0xffffffff || (ip & 0xff000000) == 0)
             {
@@ -234,7 +234,7 @@ namespace EvleLix
             // Normalized netmask must not be 0.
 
             uint mask = 0;
-            mask = FsguiTools.IpAddressToUint32(this.Mask);
+            mask = AppHelper.IPv4AddressToUint32(this.Mask);
             // This rejects more than zero: an all-ones mask, and any mask whose top bit is clear,
             // also fail.
             if (mask == 0 || mask == 0xffffffff || (mask & 0x80000000) == 0)

@@ -262,7 +262,7 @@ namespace EvleLix
 
             UInt32 ip32 = 0;
 
-            ip32 = FsguiTools.IpAddressToUint32(Ip);
+            ip32 = AppHelper.IPv4AddressToUint32(Ip);
 
             // Rejects 0, 0xFFFFFFFF and any value whose top byte is zero, such as 0x00010203.
             if (ip32 == 0 || ip32 == UInt32.MaxValue ||
@@ -278,7 +278,7 @@ namespace EvleLix
 
             UInt32 mask32 = 0;
 
-            mask32 = FsguiTools.IpAddressToUint32(Mask);
+            mask32 = AppHelper.IPv4AddressToUint32(Mask);
 
             // Rejects 0, 0xFFFFFFFF and any mask with the top bit clear, such as 0x7F000000.
             if (mask32 == 0 || mask32 == UInt32.MaxValue ||

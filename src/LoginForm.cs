@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace EvleLix
 {
 	/// <summary>
-	/// Sign-in to the update service, asked for when a firmware download answers that one is
-	/// needed. The service is the update library's: this only takes the account and password.
+	/// Asks for a user name and password: the sign-in to the update service when a firmware
+	/// download answers that one is needed, or the logon to a device.
 	/// </summary>
 	public class LoginForm : FsguiForm
 	{
@@ -16,9 +16,21 @@ namespace EvleLix
 		private FsguiButton okButton;
 		private FsguiButton cancelButton;
 
-		public LoginForm()
+		public LoginForm(string caption, string username)
 		{
 			InitializeComponent();
+			Text = caption;
+			accountTextBox.Text = username;
+		}
+
+		public string Username
+		{
+			get { return accountTextBox.Text; }
+		}
+
+		public string Password
+		{
+			get { return passwordTextBox.Text; }
 		}
 
 		/// <summary>
@@ -26,7 +38,7 @@ namespace EvleLix
 		/// </summary>
 		public static int DoLogin()
 		{
-			using (LoginForm loginForm = new LoginForm())
+			using (LoginForm loginForm = new LoginForm("Sign in to the update service", ""))
 			{
 				return loginForm.ShowDialog() == DialogResult.OK ? 0 : -1;
 			}
@@ -47,7 +59,7 @@ namespace EvleLix
 			this.accountLabel.Location = new Point(12, 18);
 			this.accountLabel.Name = "accountLabel";
 			this.accountLabel.Size = new Size(80, 18);
-			this.accountLabel.Text = "Account:";
+			this.accountLabel.Text = "User name:";
 			// 
 			// accountTextBox
 			// 
@@ -106,7 +118,6 @@ namespace EvleLix
 			this.Name = "LoginForm";
 			this.ShowInTaskbar = false;
 			this.StartPosition = FormStartPosition.CenterParent;
-			this.Text = "Sign in to the update service";
 			this.ResumeLayout(false);
 		}
 	}

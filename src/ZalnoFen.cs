@@ -236,6 +236,11 @@ namespace EvleLix
             return (this.SerialNo.StartsWith("FA") || this.PlatformId.StartsWith("FA"));
         }
 
+        public bool IsLorlaVan()
+        {
+            return ((this.SerialNo.StartsWith("FL") || this.PlatformId.StartsWith("FL")));
+        }
+
         public bool IsGaldaviaSwitch()
         {
             return ((this.SerialNo.StartsWith("FS") || this.PlatformId.StartsWith("FS")));

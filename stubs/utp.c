@@ -6,10 +6,13 @@
  * The description holds a [device] section per device, lines of "key = value":
  *   platform_id, serial, platform_name, firmware (the text), version (a.b.c), build, type
  *   (2 = HQIP), hardware, admin, password, web_port, telnet_port (on 127.0.0.1), console (1 for
- *   a serial console), reboot_seconds (how long it is gone after a firmware install)
+ *   a serial console), reboot_seconds (how long it is gone after a firmware install),
+ *   wizard.<field> = value for a field of its wizard settings (FsFgtWizardSettingsInfo), and
+ *   interface = <field>=<value>; ... for each network interface (FsFgtNetInterfaceInfo)
  * and a [registration] section with the registration service's lists:
  *   country = <code>|<name>   reseller = <country code>|<code>|<name>   region = <country code>|<name>|<text>
- * The state file holds a [device] section per device that has one, keyed by its serial.
+ * The state file holds a [device] section per device, keyed by its serial that comes first: its
+ * firmware, password and, once saved, its configuration.
  * A firmware image starts with the header line: EVLANIA-IMAGE <platform id> <version> <build> */
 
 #include <dlfcn.h>
@@ -24,6 +27,9 @@
 #define NO_DEVICE 0xFFFFFFFFu
 #define WM_USB_INTERFACE_CHANGE 0x8888
 #define MAX_DEVICES 16
+#define MAX_INTERFACES 16
+#define WIZARD_SIZE 5784
+#define INTERFACE_SIZE 920
 
 typedef struct {
     uint32_t size, fs_ver, hw_ver, fw_ver;
@@ -67,6 +73,9 @@ typedef struct {
     uint32_t id;            /* the id it is open under, or NO_DEVICE */
     time_t back_at;         /* while it reboots: when it comes back */
     uint32_t sent, received;
+    unsigned char wizard[WIZARD_SIZE];                          /* FsFgtWizardSettingsInfo */
+    unsigned char interfaces[MAX_INTERFACES][INTERFACE_SIZE];   /* FsFgtNetInterfaceInfo */
+    int interface_count, logged_on, saved;
 } Device;
 
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
@@ -97,6 +106,139 @@ static char *trim(char *s)
     return s;
 }
 
+static const char wizard_layout[] =
+    "OldPassword/64 NewPassword/64 TimeZone TimeZoneDstEnabled TimeZoneReserved/8 "
+    "HighEndWizardEnabled HighEndWizardReserved1 HighEndWizardReserved2 "
+    "HighEndWizardReserved3 MgmtInterface/32 MgmtMode/16 MgmtIp/40 MgmtMask/40 "
+    "MgmtGateway/40 MgmtDns1/40 MgmtDns2/40 MgmtUsername/64 MgmtPassword/64 "
+    "DedicatedMgmtAvailable DedicatedMgmtEnabled DedicatedMgmtInterface/32 "
+    "DedicatedMgmtGateway/40 DedicatedMgmtDhcpServerEnabled DedicatedMgmtDhcpReserved "
+    "DedicatedMgmtDhcpMask/40 DedicatedMgmtDhcpStartIp/40 DedicatedMgmtDhcpEndIp/40 "
+    "WanTopology WanTopoReserved/12 AdslMode/16 AdslIp/40 AdslMask/40 AdslGateway/40 "
+    "AdslDns1/40 AdslDns2/40 AdslUsername/64 AdslPassword/64 AdslMuxType/16 AdslVpi AdslVci "
+    "AdslReserved1 AdslIsPrimary Wan1Interface/32 Wan1Mode/16 Wan1Ip/40 Wan1Mask/40 "
+    "Wan1Gateway/40 Wan1Dns1/40 Wan1Dns2/40 Wan1Username/64 Wan1Password/64 Wan2Interface/32 "
+    "Wan2Mode/16 Wan2Ip/40 Wan2Mask/40 Wan2Gateway/40 Wan2Dns1/40 Wan2Dns2/40 "
+    "Wan2Username/64 Wan2Password/64 LoadBalanceMode LoadBalanceWan1Weight "
+    "LoadBalanceWan2Weight LoadBalanceThreshold LoadBalanceReserve/16 ModemEnabled "
+    "ModemReserved ModemMode/16 ModemAutoDetectEnabled ModemAutoDetectReserved "
+    "ModemDetectStatus/32 ModemDetectInfo/128 ModemType/32 ModemVendorId ModemModelId "
+    "ModemVendor/128 ModemModel/64 ModemPhone/32 ModemUsername/64 ModemPassword/64 "
+    "ModemDns1/40 ModemDns2/40 LanInterface/32 LanIp/40 LanMask/40 LanDhcpEnabled "
+    "LanDhcpReserved LanDhcpStartIp/40 LanDhcpEndIp/40 LanWifiBridged LanWifiEnabled "
+    "LanWifiSsid/64 LanWifiRegion/64 LanWifiChannel/16 LanWifiNetworkMode/32 "
+    "LanWifiSecurityMode/32 LanWifiPassPhrase/64 LanWifiIp/40 LanWifiMask/40 "
+    "LanWifiDhcpEnabled LanWifiDhcpReserved LanWifiDhcpStartIp/40 LanWifiDhcpEndIp/40 "
+    "WifiSupported WifiEnabled WifiInterface/32 WifiSsid/64 WifiRegion/64 WifiChannel/16 "
+    "WifiNetworkMode/32 WifiSecurityMode/32 WifiPassPhrase/64 WifiIp/40 WifiMask/40 "
+    "WifiDhcpEnabled WifiDhcpReserved WifiDhcpStartIp/40 WifiDhcpEndIp/40 AccsMode/16 "
+    "AccsWeekdays/64 AccsTimeStart/8 AccsTimeEnd/8 AccpNatEnabled AccpReserved AccpAvEnabled "
+    "AccpIpsEnabled AccpAsEnabled AccpWfEnabled AccpPcEnabled AccpAcEnabled Vsrv1Name/32 "
+    "Vsrv1Ip/40 Vsrv1ExternalPort Vsrv1InternalPort Vsrv2Name/32 Vsrv2Ip/40 "
+    "Vsrv2ExternalPort Vsrv2InternalPort Vsrv3Name/32 Vsrv3Ip/40 Vsrv3ExternalPort "
+    "Vsrv3InternalPort Vsrv4Name/32 Vsrv4Ip/40 Vsrv4ExternalPort Vsrv4InternalPort "
+    "Vsrv5Name/32 Vsrv5Ip/40 Vsrv5ExternalPort Vsrv5InternalPort SslvpnEnabled "
+    "SslvpnReserved SslvpnWebEnabled SslvpnTunnelEnabled SslvpnBm1Name/32 SslvpnBm1Type/32 "
+    "SslvpnBm1Address/128 SslvpnBm2Name/32 SslvpnBm2Type/32 SslvpnBm2Address/128 "
+    "SslvpnBm3Name/32 SslvpnBm3Type/32 SslvpnBm3Address/128 SslvpnBm4Name/32 "
+    "SslvpnBm4Type/32 SslvpnBm4Address/128 SslvpnBm5Name/32 SslvpnBm5Type/32 "
+    "SslvpnBm5Address/128 SslvpnUsername1/40 SslvpnPassword1/40 SslvpnUsername2/40 "
+    "SslvpnPassword2/40 SslvpnUsername3/40 SslvpnPassword3/40 SslvpnUsername4/40 "
+    "SslvpnPassword4/40 SslvpnUsername5/40 SslvpnPassword5/40 IpsecEnabled IpsecReverved "
+    "IpsecPresharedKey/64 IpsecInterface/32 WizUseChangedFlag WizPasswordChanged "
+    "WizTimeZoneChanged WizAdslChanged WizWan1Changed WizWan2Changed WizLoadBalancingChanged "
+    "WizModemChanged WizLanChanged WizWifiChanged WizAccsChanged WizAccpChanged "
+    "WizVsrvChanged WizSslvpnChanged WizIpsecChanged WizRes1Changed ";
+static const char interface_layout[] =
+    "Name/32 Vdom/32 Alias/32 Type/16 Mode/16 Mac/40 Ip/40 Mask/40 AllowAccess/256 "
+    "Description/128 EnableGateway/8 Username/64 Password/64 Gateway/40 Dns1/40 Dns2/40 "
+    "AdslMuxType/16 AdslVpi AdslVci AdslReserved1 AdslIsPrimary ";
+
+/* Steps to the next field of a layout, "Name/64" for a string of 64 bytes or "Name" for an int,
+ * laid out in order with ints on 4-byte boundaries as the marshaller lays out the struct.
+ * Returns 0 past the last field. */
+static int next_field(const char **p, int *offset, char *name, int *size)
+{
+    int n = 0;
+    while (**p == ' ')
+        (*p)++;
+    if (!**p)
+        return 0;
+    sscanf(*p, "%63[^/ ]%n", name, &n);
+    *p += n;
+    *size = **p == '/' ? (int)strtol(*p + 1, (char **)p, 10) : 0;
+    if (!*size)
+        *offset = (*offset + 3) & ~3;
+    return 1;
+}
+
+/* The offset of a field, or -1; size is 0 for an int. */
+static int find_field(const char *layout, const char *field, int *size)
+{
+    char name[64];
+    int offset = 0;
+    while (next_field(&layout, &offset, name, size)) {
+        if (!strcmp(name, field))
+            return offset;
+        offset += *size ? *size : 4;
+    }
+    return -1;
+}
+
+static void set_value(unsigned char *record, const char *layout, const char *field, const char *value)
+{
+    int size, offset = find_field(layout, field, &size);
+    int32_t number = (int32_t)strtol(value, NULL, 0);
+    if (offset >= 0 && size)
+        copy((char *)record + offset, size, value);
+    else if (offset >= 0)
+        memcpy(record + offset, &number, 4);
+}
+
+/* A string field's text, or "" when the layout has no such string. */
+static const char *get_string(const unsigned char *record, const char *layout, const char *field)
+{
+    int size, offset = find_field(layout, field, &size);
+    return offset >= 0 && size ? (const char *)record + offset : "";
+}
+
+/* Writes every field: "key<name> = value" lines, or "name=value; " pairs on one line. */
+static void write_fields(FILE *fp, const char *key, const unsigned char *record, const char *layout, int pairs)
+{
+    char name[64];
+    int offset = 0, size;
+    int32_t number;
+    while (next_field(&layout, &offset, name, &size)) {
+        fprintf(fp, pairs ? "%s=" : "%s%s = ", pairs ? name : key, pairs ? "" : name);
+        if (size) {
+            fprintf(fp, "%.*s", size, (const char *)record + offset);
+        } else {
+            memcpy(&number, record + offset, 4);
+            fprintf(fp, "%d", number);
+        }
+        fputs(pairs ? "; " : "\n", fp);
+        offset += size ? size : 4;
+    }
+}
+
+/* Reads "Name=wan1; Mode=dhcp; ..." into the device's next interface. */
+static void add_interface(Device *d, char *value)
+{
+    char *pair, *eq, *save = NULL;
+    unsigned char *record;
+    if (d->interface_count >= MAX_INTERFACES)
+        return;
+    record = d->interfaces[d->interface_count++];
+    memset(record, 0, INTERFACE_SIZE);
+    for (pair = strtok_r(value, ";", &save); pair; pair = strtok_r(NULL, ";", &save)) {
+        if ((eq = strchr(pair, '='))) {
+            *eq = 0;
+            set_value(record, interface_layout, trim(pair), trim(eq + 1));
+        }
+    }
+}
+
+
 static void set_version(Device *d, const char *v)
 {
     d->major = d->minor = d->patch = 0;
@@ -119,6 +261,8 @@ static void set_field(Device *d, const char *key, const char *value)
     else if (!strcmp(key, "telnet_port")) d->telnet_port = atoi(value);
     else if (!strcmp(key, "console")) d->console = atoi(value);
     else if (!strcmp(key, "reboot_seconds")) d->reboot_seconds = atoi(value);
+    else if (!strncmp(key, "wizard.", 7)) set_value(d->wizard, wizard_layout, key + 7, value);
+    else if (!strcmp(key, "saved")) d->saved = atoi(value);
 }
 
 static void add_item(ListItem *list, int *count, char *value, int fields)
@@ -160,9 +304,10 @@ static Device *by_serial(const char *serial)
 /* Reads a description (state = 0) or the state file over it (state = 1). */
 static void read_file(const char *path, int state)
 {
-    char line[1024], *key, *value, *eq;
+    char line[4096], *key, *value, *eq;
     Device *d = NULL;
     int section = 0;        /* 1 device, 2 registration */
+    int interfaces = 0;     /* interfaces read in this section */
     FILE *fp = fopen(path, "r");
     if (!fp)
         return;
@@ -173,6 +318,7 @@ static void read_file(const char *path, int state)
         if (*key == '[') {
             section = !strcmp(key, "[device]") ? 1 : !strcmp(key, "[registration]") ? 2 : 0;
             d = NULL;
+            interfaces = 0;
             if (section == 1 && !state && device_count < MAX_DEVICES) {
                 d = &devices[device_count++];
                 memset(d, 0, sizeof *d);
@@ -192,7 +338,12 @@ static void read_file(const char *path, int state)
                 d = by_serial(value);
             continue;
         }
-        if (section == 1 && d)
+        if (section == 1 && d && !strcmp(key, "interface")) {
+            /* the state's interfaces replace the described ones */
+            if (state && !interfaces++)
+                d->interface_count = 0;
+            add_interface(d, value);
+        } else if (section == 1 && d)
             set_field(d, key, value);
         else if (section == 2 && !strcmp(key, "country"))
             add_item(countries, &country_count, value, 2);
@@ -221,8 +372,19 @@ static void save_state(void)
         return;
     for (i = 0; i < device_count; i++) {
         Device *d = &devices[i];
-        fprintf(fp, "[device]\nserial = %s\nfirmware = %s\nversion = %u.%u.%u\nbuild = %u\n\n",
-                d->serial, d->firmware, d->major, d->minor, d->patch, d->build);
+        int k;
+        fprintf(fp, "[device]\nserial = %s\nfirmware = %s\nversion = %u.%u.%u\nbuild = %u\npassword = %s\n",
+                d->serial, d->firmware, d->major, d->minor, d->patch, d->build, d->password);
+        if (d->saved) {
+            fputs("saved = 1\n", fp);
+            write_fields(fp, "wizard.", d->wizard, wizard_layout, 0);
+            for (k = 0; k < d->interface_count; k++) {
+                fputs("interface = ", fp);
+                write_fields(fp, "", d->interfaces[k], interface_layout, 1);
+                fputs("\n", fp);
+            }
+        }
+        fputs("\n", fp);
     }
     fclose(fp);
 }
@@ -437,6 +599,151 @@ static int device_flag(uint32_t id, int which, const char *arg)
 int FsutpDeviceIsPlatformMatch(uint32_t id, const char *platform) { return device_flag(id, 0, platform); }
 int FsutpDeviceIsGaldaviaOSv43orLater(uint32_t id) { return device_flag(id, 1, NULL); }
 int FsutpDeviceIsSerialConsole(uint32_t id) { return device_flag(id, 2, NULL); }
+
+/* ---- logon and configuration ---- */
+
+int FsutpDeviceLogon(uint32_t id, const char *username, const char *password)
+{
+    Device *d;
+    int rc = -1;
+    pthread_mutex_lock(&lock);
+    if ((d = by_id(id)) && !strcmp(d->admin, username) && !strcmp(d->password, password))
+        rc = 0;
+    if (d)
+        d->logged_on = rc == 0;
+    pthread_mutex_unlock(&lock);
+    return rc;
+}
+
+int FsutpDeviceLogout(uint32_t id)
+{
+    Device *d;
+    pthread_mutex_lock(&lock);
+    if ((d = by_id(id)))
+        d->logged_on = 0;
+    pthread_mutex_unlock(&lock);
+    return d ? 0 : -1;
+}
+
+/* The device of an id that is logged on, with the lock held; NULL (lock released) otherwise. */
+static Device *logged_on(uint32_t id)
+{
+    Device *d;
+    pthread_mutex_lock(&lock);
+    if ((d = by_id(id)) && d->logged_on)
+        return d;
+    pthread_mutex_unlock(&lock);
+    return NULL;
+}
+
+int FsutpDeviceLoadConfig(uint32_t id, uint32_t options)
+{
+    Device *d = logged_on(id);
+    (void)options;
+    if (!d)
+        return -1;
+    d->received += WIZARD_SIZE + d->interface_count * INTERFACE_SIZE;
+    pthread_mutex_unlock(&lock);
+    return 0;
+}
+
+int FsutpDeviceGetFgtWizardSettingsInfo(uint32_t id, unsigned char *info)
+{
+    Device *d = logged_on(id);
+    memset(info, 0, WIZARD_SIZE);
+    if (!d)
+        return -1;
+    memcpy(info, d->wizard, WIZARD_SIZE);
+    pthread_mutex_unlock(&lock);
+    return 0;
+}
+
+int FsutpDeviceSetFgtWizardSettingsInfo(uint32_t id, const unsigned char *info)
+{
+    Device *d = logged_on(id);
+    if (!d)
+        return -1;
+    memcpy(d->wizard, info, WIZARD_SIZE);
+    d->sent += WIZARD_SIZE;
+    pthread_mutex_unlock(&lock);
+    return 0;
+}
+
+int FsutpDeviceGetFgtNetInterfaceInfo(uint32_t id, uint32_t index, unsigned char *info)
+{
+    Device *d = logged_on(id);
+    memset(info, 0, INTERFACE_SIZE);
+    if (!d)
+        return -1;
+    if (index >= (uint32_t)d->interface_count) {
+        pthread_mutex_unlock(&lock);
+        return -1;
+    }
+    memcpy(info, d->interfaces[index], INTERFACE_SIZE);
+    pthread_mutex_unlock(&lock);
+    return 0;
+}
+
+static unsigned char *interface_named(Device *d, const char *name)
+{
+    int i;
+    for (i = 0; i < d->interface_count; i++)
+        if (*name && !strcmp(get_string(d->interfaces[i], interface_layout, "Name"), name))
+            return d->interfaces[i];
+    return NULL;
+}
+
+/* The address an interface holds now, for the interface named in info. */
+int FsutpDeviceFgtQueryDynamicNetInterfaceInfo(uint32_t id, unsigned char *info)
+{
+    Device *d = logged_on(id);
+    unsigned char *ni;
+    char name[33];
+    if (!d)
+        return -1;
+    COPY(name, get_string(info, interface_layout, "Name"));
+    if ((ni = interface_named(d, name))) {
+        set_value(info, interface_layout, "Ip", get_string(ni, interface_layout, "Ip"));
+        set_value(info, interface_layout, "Mask", get_string(ni, interface_layout, "Mask"));
+    }
+    pthread_mutex_unlock(&lock);
+    return ni ? 0 : -1;
+}
+
+/* Applies the wizard settings the device was given: each role's interface takes the role's
+ * addressing, a new admin password replaces the old one, and all of it is kept in the state. */
+int FsutpDeviceSaveConfig(uint32_t id, uint32_t options)
+{
+    static const char *roles[] = { "Mgmt", "Wan1", "Wan2", "Lan", "Wifi" };
+    static const char *fields[] = { "Mode", "Ip", "Mask", "Gateway", "Dns1", "Dns2", "Username", "Password" };
+    char key[64];
+    unsigned char *ni;
+    size_t r, f;
+    int size;
+    Device *d = logged_on(id);
+    (void)options;
+    if (!d)
+        return -1;
+    for (r = 0; r < sizeof roles / sizeof *roles; r++) {
+        snprintf(key, sizeof key, "%sInterface", roles[r]);
+        if (!(ni = interface_named(d, get_string(d->wizard, wizard_layout, key))))
+            continue;
+        for (f = 0; f < sizeof fields / sizeof *fields; f++) {
+            snprintf(key, sizeof key, "%s%s", roles[r], fields[f]);
+            if (find_field(wizard_layout, key, &size) >= 0)
+                set_value(ni, interface_layout, fields[f], get_string(d->wizard, wizard_layout, key));
+        }
+    }
+    if (*get_string(d->wizard, wizard_layout, "NewPassword"))
+        COPY(d->password, get_string(d->wizard, wizard_layout, "NewPassword"));
+    set_value(d->wizard, wizard_layout, "OldPassword", "");
+    set_value(d->wizard, wizard_layout, "NewPassword", "");
+    d->saved = 1;
+    save_state();
+    pthread_mutex_unlock(&lock);
+    sleep(1);       /* the device commits its configuration */
+    return 0;
+}
 
 /* Reads the stand-in header of an image: platform id, version and build. */
 /* Opens a file the way Windows does, taking '\\' as a separator too. */
