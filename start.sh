@@ -4,6 +4,8 @@
 cd "$(dirname "$0")"
 export LD_LIBRARY_PATH="$PWD/stubs/bin${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 export MONO_IOMAP=all
+# The serial console's pseudo-terminal takes modem-line calls through this stand-in.
+export LD_PRELOAD="$PWD/stubs/bin/libSerialLines.so${LD_PRELOAD:+:$LD_PRELOAD}"
 # The update server folder and the local store of the update library's replacement.
 export EVLANIA_UPDATE_SERVER="${EVLANIA_UPDATE_SERVER:-$PWD/stubs/sample/server}"
 export EVLANIA_STORE="${EVLANIA_STORE:-${XDG_DATA_HOME:-$HOME/.local/share}/evlania}"

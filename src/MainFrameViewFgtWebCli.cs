@@ -1,15 +1,9 @@
 namespace EvleLix
 {
 	/// <summary>
-	/// Shows the device's web pages at ZalnoFenUrl.
+	/// The device's web-based CLI console, shown like the web-based manager.
 	/// </summary>
-	public class MainFrameViewFgtWebCli : MainFrameViewFgtBase
+	public class MainFrameViewFgtWebCli : MainFrameViewFgtWeb
 	{
-		string zalnoFenUrl = "";
-
-		public string ZalnoFenUrl
-		{
-			set { zalnoFenUrl = value; }
-		}
 	}
 }

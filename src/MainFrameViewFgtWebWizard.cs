@@ -1,21 +1,24 @@
+using System;
+
 namespace EvleLix
 {
 	/// <summary>
-	/// Shows the device's own web-based setup wizard, for firmware v5 and later.
+	/// The device's own web-based setup wizard, for firmware v5 and later. Its session is logged
+	/// out at ZalnoFenUrlLogout when the view goes.
 	/// </summary>
-	public class MainFrameViewFgtWebWizard : MainFrameViewFgtBase
+	public class MainFrameViewFgtWebWizard : MainFrameViewFgtWeb
 	{
-		string zalnoFenUrl = "";
 		string zalnoFenUrlLogout = "";
-
-		public string ZalnoFenUrl
-		{
-			set { zalnoFenUrl = value; }
-		}
 
 		public string ZalnoFenUrlLogout
 		{
+			get { return zalnoFenUrlLogout; }
 			set { zalnoFenUrlLogout = value; }
+		}
+
+		public override void OnCleanup(object sender, EventArgs e)
+		{
+			webBrowser.Navigate(zalnoFenUrlLogout);
 		}
 	}
 }

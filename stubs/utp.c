@@ -6,7 +6,8 @@
  * The description holds a [device] section per device, lines of "key = value":
  *   platform_id, serial, platform_name, firmware (the text), version (a.b.c), build, type
  *   (2 = HQIP), hardware, admin, password, web_port, telnet_port (on 127.0.0.1), console (1 for
- *   a serial console), reboot_seconds (how long it is gone after a firmware install),
+ *   a serial console), reboot_seconds (how long it is gone after a firmware install), web (0
+ *   keeps its web manager off),
  *   wizard.<field> = value for a field of its wizard settings (FsFgtWizardSettingsInfo), and
  *   interface = <field>=<value>; ... for each network interface (FsFgtNetInterfaceInfo)
  * and a [registration] section with the registration service's lists:
@@ -15,12 +16,17 @@
  * firmware, password and, once saved, its configuration.
  * A firmware image starts with the header line: EVLANIA-IMAGE <platform id> <version> <build> */
 
+#include <arpa/inet.h>
 #include <dlfcn.h>
+#include <fcntl.h>
+#include <netinet/in.h>
 #include <pthread.h>
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <sys/socket.h>
+#include <termios.h>
 #include <time.h>
 #include <unistd.h>
 
@@ -69,7 +75,8 @@ typedef void (*ProgressCallback)(ProgressStatus *);
 typedef struct {
     char platform_id[8], serial[20], platform_name[44], firmware[64], admin[64], password[64];
     unsigned major, minor, patch, build, type, hardware;
-    int web_port, telnet_port, console, reboot_seconds;
+    int web_port, telnet_port, console, reboot_seconds, web;
+    char tty[20];           /* a console's pseudo-terminal, reported as its serial */
     uint32_t id;            /* the id it is open under, or NO_DEVICE */
     time_t back_at;         /* while it reboots: when it comes back */
     uint32_t sent, received;
@@ -261,6 +268,7 @@ static void set_field(Device *d, const char *key, const char *value)
     else if (!strcmp(key, "telnet_port")) d->telnet_port = atoi(value);
     else if (!strcmp(key, "console")) d->console = atoi(value);
     else if (!strcmp(key, "reboot_seconds")) d->reboot_seconds = atoi(value);
+    else if (!strcmp(key, "web")) d->web = atoi(value);
     else if (!strncmp(key, "wizard.", 7)) set_value(d->wizard, wizard_layout, key + 7, value);
     else if (!strcmp(key, "saved")) d->saved = atoi(value);
 }
@@ -324,6 +332,7 @@ static void read_file(const char *path, int state)
                 memset(d, 0, sizeof *d);
                 d->id = NO_DEVICE;
                 d->reboot_seconds = 30;
+                d->web = 1;
             }
             continue;
         }
@@ -389,6 +398,8 @@ static void save_state(void)
     fclose(fp);
 }
 
+static void start_services(void);
+
 /* Reads the description that the setting names, anew whenever the setting names another one. */
 static void load(void)
 {
@@ -405,6 +416,7 @@ static void load(void)
     read_file(desc, 0);
     state_path(path, sizeof path);
     read_file(path, 1);
+    start_services();
 }
 
 static Device *by_id(uint32_t id)
@@ -481,6 +493,273 @@ static void *reboot_watch(void *arg)
             post_message(main_window, WM_USB_INTERFACE_CHANGE);
     }
     return NULL;
+}
+
+/* ---- the device's web manager and CLI: TCP on loopback, a console's on a pseudo-terminal ---- */
+
+/* The device serving a web or CLI port, or a console's terminal, that is not gone; found with the
+ * lock held, NULL with it released. */
+static Device *serving(int port, int web, const char *tty)
+{
+    int i;
+    pthread_mutex_lock(&lock);
+    for (i = 0; i < device_count; i++) {
+        Device *d = &devices[i];
+        if (d->back_at)
+            continue;
+        if (tty ? d->console && !strcmp(d->tty, tty) : web ? d->web && d->web_port == port : d->telnet_port == port)
+            return d;
+    }
+    pthread_mutex_unlock(&lock);
+    return NULL;
+}
+
+static void send_text(int fd, Device *d, const char *text)
+{
+    size_t n = strlen(text);
+    if (d)
+        d->received += n;
+    while (n > 0) {
+        ssize_t k = write(fd, text, n);
+        if (k <= 0)
+            return;
+        text += k;
+        n -= k;
+    }
+}
+
+/* Reads a line without its end; -1 when the other side is gone. */
+static int read_line(int fd, char *line, size_t n)
+{
+    size_t len = 0;
+    char c;
+    for (;;) {
+        if (read(fd, &c, 1) != 1)
+            return -1;
+        if (c == '\n')
+            break;
+        if (c != '\r' && len + 1 < n)
+            line[len++] = c;
+    }
+    line[len] = 0;
+    return (int)len;
+}
+
+static void interfaces_text(Device *d, char *out, size_t n, const char *format)
+{
+    int i, len = 0;
+    out[0] = 0;
+    for (i = 0; i < d->interface_count && len < (int)n; i++) {
+        const unsigned char *ni = d->interfaces[i];
+        len += snprintf(out + len, n - len, format, get_string(ni, interface_layout, "Name"),
+                        get_string(ni, interface_layout, "Mode"), get_string(ni, interface_layout, "Ip"),
+                        get_string(ni, interface_layout, "Mask"));
+    }
+}
+
+/* A CLI session: the admin logs on, then each command line gets its answer. The device echoes
+ * what it is sent, but for the password. */
+static void cli_session(int fd, int port, const char *tty)
+{
+    char line[512], user[64] = "", text[8192], ifs[4096];
+    int state = 0, len;     /* 0 user, 1 password, 2 logged on */
+    Device *d;
+    if (!(d = serving(port, 0, tty)))
+        return;
+    snprintf(text, sizeof text, "\r\n%s login: ", d->platform_id);
+    send_text(fd, d, text);
+    pthread_mutex_unlock(&lock);
+    while ((len = read_line(fd, line, sizeof line)) >= 0) {
+        if (!(d = serving(port, 0, tty)))
+            return;
+        d->sent += len + 1;
+        if (state != 1)
+            send_text(fd, d, line);
+        send_text(fd, d, "\r\n");
+        text[0] = 0;
+        if (state == 0 && *line) {
+            COPY(user, line);
+            COPY(text, "Password: ");
+            state = 1;
+        } else if (state == 1) {
+            state = !strcmp(user, d->admin) && !strcmp(line, d->password) ? 2 : 0;
+            if (!state)
+                snprintf(text, sizeof text, "Login incorrect\r\n\r\n%s login: ", d->platform_id);
+        } else if (state == 0) {
+            snprintf(text, sizeof text, "%s login: ", d->platform_id);
+        } else if (!strcmp(line, "exit")) {
+            pthread_mutex_unlock(&lock);
+            return;
+        } else if (!strcmp(line, "get system status")) {
+            snprintf(text, sizeof text, "Version: %s %s\r\nSerial-Number: %s\r\nHostname: %s\r\n"
+                     "Operation Mode: NAT\r\nSystem time: %s", d->platform_name, d->firmware,
+                     d->serial, d->platform_id, ctime(&(time_t){ time(NULL) }));
+            text[strlen(text) - 1] = 0;
+            strcat(text, "\r\n");
+        } else if (!strcmp(line, "get system interface")) {
+            interfaces_text(d, ifs, sizeof ifs, "== [ %s ]\r\nmode: %s    ip: %s %s\r\n");
+            COPY(text, ifs);
+        } else if (!strcmp(line, "?") || !strcmp(line, "help")) {
+            COPY(text, "get system status       show the system status\r\n"
+                       "get system interface    show the network interfaces\r\n"
+                       "exit                    end the session\r\n");
+        } else if (*line) {
+            COPY(text, "Unknown action 0\r\nCommand fail. Return code -61\r\n");
+        }
+        if (state == 2)
+            snprintf(text + strlen(text), sizeof text - strlen(text), "%s # ", d->platform_id);
+        send_text(fd, d, text);
+        pthread_mutex_unlock(&lock);
+    }
+}
+
+/* One HTTP request: the manager's pages, with a body so that their length is known. */
+static void http_request(int fd, int port)
+{
+    char line[1024], path[512] = "/", body[8192], ifs[4096], head[256];
+    const char *status = "200 OK";
+    Device *d;
+    int len = read_line(fd, line, sizeof line);
+    if (len < 0 || sscanf(line, "%*s %511s", path) != 1)
+        return;
+    while (read_line(fd, head, sizeof head) > 0)
+        ;
+    path[strcspn(path, "?")] = 0;
+    if (!(d = serving(port, 1, NULL)))
+        return;
+    d->sent += len;
+    if (!strcmp(path, "/")) {
+        interfaces_text(d, ifs, sizeof ifs, "<tr><td>%s</td><td>%s</td><td>%s / %s</td></tr>");
+        snprintf(body, sizeof body, "<html><head><title>%s</title></head><body><h1>%s</h1>"
+                 "<p>Serial number: %s</p><p>Firmware: %s</p><table>%s</table></body></html>",
+                 d->platform_id, d->platform_name, d->serial, d->firmware, ifs);
+    } else if (!strcmp(path, "/logout")) {
+        COPY(body, "<html><body><p>You are logged out.</p></body></html>");
+    } else if (!strcmp(path, "/p/simple/wizard/setup.html")) {
+        snprintf(body, sizeof body, "<html><head><title>Setup Wizard</title></head><body>"
+                 "<h1>Setup Wizard - %s</h1></body></html>", d->platform_id);
+    } else if (!strcmp(path, "/system/jsconsole")) {
+        snprintf(body, sizeof body, "<html><body><h1>CLI Console - %s</h1></body></html>", d->platform_id);
+    } else {
+        status = "404 Not Found";
+        COPY(body, "<html><body><p>Not found.</p></body></html>");
+    }
+    snprintf(head, sizeof head, "HTTP/1.0 %s\r\nContent-Type: text/html\r\nContent-Length: %d\r\n"
+             "Connection: close\r\n\r\n", status, (int)strlen(body));
+    send_text(fd, d, head);
+    send_text(fd, d, body);
+    pthread_mutex_unlock(&lock);
+}
+
+typedef struct { int fd, port, web; char tty[20]; } Session;
+
+static void *session_thread(void *arg)
+{
+    Session *s = arg;
+    if (s->web)
+        http_request(s->fd, s->port);
+    else
+        cli_session(s->fd, s->port, s->tty[0] ? s->tty : NULL);
+    close(s->fd);
+    free(s);
+    return NULL;
+}
+
+static void start_session(int fd, int port, int web, const char *tty)
+{
+    pthread_t t;
+    Session *s = calloc(1, sizeof *s);
+    s->fd = fd;
+    s->port = port;
+    s->web = web;
+    COPY(s->tty, tty);
+    if (pthread_create(&t, NULL, session_thread, s) == 0)
+        pthread_detach(t);
+}
+
+static void *listen_thread(void *arg)
+{
+    Session *s = arg;
+    int fd;
+    while ((fd = accept(s->fd, NULL, NULL)) >= 0)
+        start_session(fd, s->port, s->web, "");
+    return NULL;
+}
+
+/* Listens on 127.0.0.1:port, once for each port whatever the description says later. */
+static void serve(int port, int web)
+{
+    static int ports[64], count;
+    struct sockaddr_in addr;
+    Session *s;
+    pthread_t t;
+    int i, fd, on = 1;
+    for (i = 0; i < count; i++)
+        if (ports[i] == port)
+            return;
+    if (port <= 0 || count >= 64 || (fd = socket(AF_INET, SOCK_STREAM, 0)) < 0)
+        return;
+    memset(&addr, 0, sizeof addr);
+    addr.sin_family = AF_INET;
+    addr.sin_port = htons(port);
+    addr.sin_addr.s_addr = htonl(INADDR_LOOPBACK);
+    setsockopt(fd, SOL_SOCKET, SO_REUSEADDR, &on, sizeof on);
+    if (bind(fd, (struct sockaddr *)&addr, sizeof addr) || listen(fd, 8)) {
+        close(fd);
+        return;
+    }
+    ports[count++] = port;
+    s = calloc(1, sizeof *s);
+    s->fd = fd;
+    s->port = port;
+    s->web = web;
+    if (pthread_create(&t, NULL, listen_thread, s) == 0)
+        pthread_detach(t);
+}
+
+/* A console's pseudo-terminal: its path stands for the serial port, and the device side runs a
+ * CLI session on it for each line that comes after the last session ended. */
+static void *console_thread(void *arg)
+{
+    Session *s = arg;
+    char c;
+    for (;;) {
+        cli_session(s->fd, 0, s->tty);
+        if (read(s->fd, &c, 1) != 1)
+            sleep(1);
+    }
+    return NULL;
+}
+
+static void open_console(Device *d)
+{
+    struct termios raw;
+    Session *s;
+    pthread_t t;
+    int master = posix_openpt(O_RDWR | O_NOCTTY), slave;
+    if (master < 0 || grantpt(master) || unlockpt(master) || (slave = open(ptsname(master), O_RDWR | O_NOCTTY)) < 0)
+        return;
+    /* raw, and the slave kept open, so the device side reads only what the program sends */
+    tcgetattr(slave, &raw);
+    cfmakeraw(&raw);
+    tcsetattr(slave, TCSANOW, &raw);
+    COPY(d->tty, ptsname(master));
+    s = calloc(1, sizeof *s);
+    s->fd = master;
+    COPY(s->tty, d->tty);
+    if (pthread_create(&t, NULL, console_thread, s) == 0)
+        pthread_detach(t);
+}
+
+static void start_services(void)
+{
+    int i;
+    for (i = 0; i < device_count; i++) {
+        serve(devices[i].web_port, 1);
+        serve(devices[i].telnet_port, 0);
+        if (devices[i].console)
+            open_console(&devices[i]);
+    }
 }
 
 /* ---- exports ---- */
@@ -569,7 +848,7 @@ int FsutpDeviceGetDeviceInfo(uint32_t id, DeviceInfo *info)
         info->fw_ver = packed_version(d);
         info->fw_type = (uint8_t)d->type;
         COPY(info->platform_id, d->platform_id);
-        COPY(info->serial, d->serial);
+        COPY(info->serial, d->console ? d->tty : d->serial);
         COPY(info->platform_name, d->platform_name);
         COPY(info->firmware, d->firmware);
         info->sys_time = time(NULL);

@@ -27,7 +27,7 @@ namespace EvleLix.Tests
                 Assert.True(Gui.PumpUntil(() => Rows(form).Length == 2));
                 Assert.Equal(0xFFFFFFFFu, FsutpDll.FsutpDeviceOpen());
                 MainFrameNavPaneZalnoFen console = Gui.Find<MainFrameNavPaneZalnoFen>(Gui.Find<MainFrameNavPaneConsole>(form).Single()).Single();
-                Assert.Equal("ttyS-console", console.UsbZalnoFen.SerialNo);
+                Assert.StartsWith("/dev/pts/", console.UsbZalnoFen.SerialNo);
                 Assert.True(Gui.Find<MainFrameNavPaneConsole>(form).Single().Visible);
 
                 MainFrameViewFgtHome home = Gui.Find<MainFrameViewFgtHome>(form).Single();
