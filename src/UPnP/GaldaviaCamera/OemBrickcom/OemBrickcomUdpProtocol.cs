@@ -1043,6 +1043,7 @@ namespace EvleLix.UPnP.GaldaviaCamera.OemBrickcom
             if (mUdpMulticastListenerThread == null)
             {
                 mUdpMulticastListenerThread = new Thread(new ThreadStart(UdpMulticastListenerThreadProc));
+                mUdpMulticastListenerThread.IsBackground = true;
                 mUdpMulticastListenerThread.Start();
                 Thread.Sleep(1000);
             }

@@ -1,0 +1,170 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Text;
+using System.Windows.Forms;
+using EvleLix.UPnP;
+using EvleLix.UPnP.GaldaviaCamera.OemBrickcom;
+using EvleLix.UPnP.GUI;
+using Xunit;
+
+namespace EvleLix.Tests
+{
+    /// <summary>
+    /// The camera discovery tool against stand-in cameras. The group it multicasts to is fixed, so
+    /// these run only inside the private network namespace that build-and-test.sh makes.
+    /// </summary>
+    public class CameraTests : IDisposable
+    {
+        readonly string description = Path.GetTempFileName();
+        readonly Process camera;
+
+        public CameraTests()
+        {
+            Assert.True(NetworkInterface.GetAllNetworkInterfaces().All(n => n.NetworkInterfaceType == NetworkInterfaceType.Loopback),
+                "Run the camera tests inside a private network namespace: ./build-and-test.sh");
+            File.WriteAllText(description,
+                "[camera]\nname = Lobby Camera\nmac = 00:1a:07:11:22:33\nmodel = GC-120\nfirmware = 1.2.7\n" +
+                "company = Garleto Inc.\nadmin = admin\npassword = secret\nmode = static\nip = 192.168.1.108\n" +
+                "mask = 255.255.255.0\ngateway = 192.168.1.1\nhttp = 1\nhttp_port = 80\n" +
+                "[camera]\nname = Other\nmac = 00:50:c2:00:00:01\nmodel = XC-1\ncompany = Another Company\nip = 10.0.0.9\n");
+            // Logins the tool remembered for a camera in an earlier test are forgotten.
+            lock (UpnpHelper.MacAddressUserInfoDict)
+                UpnpHelper.MacAddressUserInfoDict.Clear();
+            camera = Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "evlania-camera"), description);
+            System.Threading.Thread.Sleep(200);
+        }
+
+        public void Dispose()
+        {
+            camera.Kill();
+            File.Delete(description);
+        }
+
+        static ListView Search(out MainFrameViewToolsUpnpGaldaviaCamera view)
+        {
+            view = new MainFrameViewToolsUpnpGaldaviaCamera();
+            view.Dock = DockStyle.Fill;
+            Form form = new Form();
+            form.Controls.Add(view);
+            form.Show();
+            view.OnShown(null, null);
+            Button again = Gui.Field<Button>(Gui.Field<GuiViewGaldaviaCamera>(view, "cameraView"), "mRefreshButton");
+            Assert.True(Gui.PumpUntil(() => again.Enabled));
+            ListView list = Gui.Find<ListView>(view).Single();
+            IntPtr handle = list.Handle;
+            return list;
+        }
+
+        /// <summary>
+        /// Activates the first row as a double click does, answering its dialogs.
+        /// </summary>
+        static Dialogs Activate(MainFrameViewToolsUpnpGaldaviaCamera view, ListView list, Func<Form, DialogResult?> answer)
+        {
+            list.Items[0].Selected = true;
+            Dialogs dialogs = new Dialogs(answer);
+            Gui.Call(Gui.Find<GuiControlDeviceList>(view).Single(), "OnDeviceListViewItemActivate", list, EventArgs.Empty);
+            dialogs.Dispose();
+            return dialogs;
+        }
+
+        [Fact]
+        public void SearchListsTheGarletoCamerasOnly()
+        {
+            MainFrameViewToolsUpnpGaldaviaCamera view;
+            ListView list = Search(out view);
+            Assert.Equal(new[] { "1 Lobby Camera 192.168.1.108 00:1a:07:11:22:33 GC-120 1.2.7" },
+                list.Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))));
+        }
+
+        [Fact]
+        public void LogInAsksAgainUntilTheCameraAcceptsAndThenShowsItsSettings()
+        {
+            MainFrameViewToolsUpnpGaldaviaCamera view;
+            ListView list = Search(out view);
+            string password = "wrong";
+            UpnpNetworkSettings shown = new UpnpNetworkSettings();
+            Dialogs dialogs = Activate(view, list, d =>
+            {
+                if (d is GuiDialogLogin)
+                {
+                    Gui.Find<TextBox>(d).Last().Text = password;
+                    password = "secret";
+                    return DialogResult.OK;
+                }
+                ((GuiDialogNetworkSettings)d).GetNetworkSettings(shown);
+                return DialogResult.Cancel;
+            });
+            Assert.Equal(new[] { "Login to Lobby Camera", "Login to Lobby Camera", "Network Settings - Lobby Camera" }, dialogs.Seen);
+            Assert.Equal(UpnpNetworkSettings.IpMode.Static, shown.IPv4IpMode);
+            Assert.Equal("255.255.255.0", shown.IPv4Netmask);
+            Assert.Equal(80, shown.IPv4HttpPort);
+        }
+
+        [Fact]
+        public void NewSettingsReachTheCameraAndTheListShowsTheNewAddress()
+        {
+            MainFrameViewToolsUpnpGaldaviaCamera view;
+            ListView list = Search(out view);
+            Dialogs dialogs = Activate(view, list, d =>
+            {
+                if (d is GuiDialogLogin)
+                {
+                    Gui.Find<TextBox>(d).Last().Text = "secret";
+                    return DialogResult.OK;
+                }
+                if (d is GuiDialogNetworkSettings)
+                {
+                    // The first address is refused by the dialog's own check, the second taken;
+                    // typed after this answer, so that the check's message box gets its own.
+                    Button ok = Gui.Find<Button>(d).First(b => b.Text == "OK");
+                    d.BeginInvoke(new MethodInvoker(() =>
+                    {
+                        Gui.Find<TextBox>(d).First().Text = "192.168.1";
+                        ok.PerformClick();
+                        Gui.Find<TextBox>(d).First().Text = "192.168.1.150";
+                        ok.PerformClick();
+                    }));
+                    return null;
+                }
+                return DialogResult.OK;
+            });
+            Assert.Contains("\"192.168.1\" is not a valid IPv4 address.", dialogs.Seen);
+            Assert.Equal("192.168.1.150", list.Items[0].SubItems[2].Text);
+            Assert.Equal("192.168.1.150", Search(out view).Items[0].SubItems[2].Text);
+            // The listener the first change starts must not keep the program alive.
+            Assert.True(((System.Threading.Thread)typeof(OemBrickcomUdpProtocol).GetField("mUdpMulticastListenerThread",
+                System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null)).IsBackground);
+        }
+
+        static byte[] SearchAck(int size, string mac, string macAgain, string company)
+        {
+            byte[] p = new byte[size];
+            Action<int, string> put = (o, text) => Encoding.ASCII.GetBytes(text).CopyTo(p, o);
+            p[16] = 111;
+            put(18, mac);
+            p[64] = 1;
+            put(66, "MyIP=10.1.2.3");
+            put(322, macAgain);
+            put(354, "1.2.7");
+            put(549, "GC-120");
+            put(630, company);
+            put(796, "Lobby Camera");
+            return p;
+        }
+
+        [Fact]
+        public void SearchAnswersNeedTheirFullSizeTheirOwnMacAndAGarletoCompany()
+        {
+            IPEndPoint from = new IPEndPoint(IPAddress.Loopback, 14675);
+            UpnpDevice camera = OemBrickcomUdpProtocol.ParseDeviceSearchAck(SearchAck(924, "00:1a:07:11:22:33", "00:1a:07:11:22:33", "Garleto Inc."), from);
+            Assert.Equal("Lobby Camera 10.1.2.3 GC-120 1.2.7", camera.DeviceName + " " + camera.IPv4Address + " " + camera.ModelName + " " + camera.FirmwareVersion);
+            Assert.Null(OemBrickcomUdpProtocol.ParseDeviceSearchAck(SearchAck(923, "00:1a:07:11:22:33", "00:1a:07:11:22:33", "Garleto Inc."), from));
+            Assert.Null(OemBrickcomUdpProtocol.ParseDeviceSearchAck(SearchAck(924, "00:1a:07:11:22:33", "00:1a:07:11:22:34", "Garleto Inc."), from));
+            Assert.Null(OemBrickcomUdpProtocol.ParseDeviceSearchAck(SearchAck(924, "00:1a:07:11:22:33", "00:1a:07:11:22:33", "Another Company"), from));
+        }
+    }
+}
