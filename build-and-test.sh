@@ -4,6 +4,7 @@
 # tool), so that no test traffic leaves the machine.
 set -e
 cd "$(dirname "$0")"
+export MONO_IOMAP=all
 make -C stubs
 dotnet build EvleLix.sln
 exec unshare -n sh -c 'ip link set lo up && ip route add 224.0.0.0/4 dev lo &&

@@ -52,7 +52,7 @@ namespace EvleLix {
       InitializeComponent();
       // The tool is expected next to this program's own executable, not on PATH or in the working
       // directory.
-      watermarkExeFullPath = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName) + @"\" + watermarkExe;
+      watermarkExeFullPath = Path.GetDirectoryName(Application.ExecutablePath) + @"\" + watermarkExe;
     }
 
     /// <summary>
