@@ -778,8 +778,6 @@ int FsutpInitialize(int hwnd)
 
 int FsutpRefreshDebugOptions(unsigned deviceId) { (void)deviceId; return 0; }
 int FsutpIsFgtDeviceInterface(int pDBD) { (void)pDBD; return 0; }
-int FsutpGetVersion(void) { return 0x01000000; }
-int FsutpOnUsbDeviceArrival(void) { return 0; }
 int FsutpOnUsbDeviceRemoveComplete(void) { return 0; }
 int FsutpIsFexpForDUT(void) { return 0; }
 int FsutpOnMainWindowClosing(void) { return 0; }
