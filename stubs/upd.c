@@ -504,7 +504,7 @@ int FsupdFgtFirmwareEnum(DeviceInfo *d, FirmwareEnumCallback cb)
     else
         device_model(d, model, sizeof model);
     if ((n = releases(model, r, 64)) < 0)
-        return n;
+        return 0; /* callers take the answer as a count: an unreadable server lists none */
     for (i = 0; i < n; i++) {
         download_path(p, sizeof p, &r[i]);
         if (!strcmp(serial, "online") || access(p, F_OK) == 0)
@@ -770,6 +770,8 @@ static int check_device(FgtUpdateContext *ctx, Release *newest)
     pthread_mutex_lock(&lock);
     n = load_remembered(list, MAX_REMEMBERED);
     if ((i = find_remembered(list, n, serial)) >= 0) {
+        COPY(list[i].firmware, ctx->dev.firmware); /* the attached device's current firmware */
+        list[i].fw_ver = ctx->dev.fw_ver;
         check_remembered(&list[i]);
         save_remembered(list, n);
     }

@@ -6,8 +6,8 @@
  * The description holds a [device] section per device, lines of "key = value":
  *   platform_id, serial, platform_name, firmware (the text), version (a.b.c), build, type
  *   (2 = HQIP), hardware, admin, password, web_port, telnet_port (on 127.0.0.1), console (1 for
- *   a serial console), reboot_seconds (how long it is gone after a firmware install), web (0
- *   keeps its web manager off),
+ *   a serial console), reboot_seconds (how long it is gone after a firmware install, once it has
+ *   written the image for WRITE_SECONDS), web (0 keeps its web manager off),
  *   wizard.<field> = value for a field of its wizard settings (FsFgtWizardSettingsInfo), and
  *   interface = <field>=<value>; ... for each network interface (FsFgtNetInterfaceInfo)
  * and a [registration] section with the registration service's lists:
@@ -36,6 +36,7 @@
 #define MAX_INTERFACES 16
 #define WIZARD_SIZE 5784
 #define INTERFACE_SIZE 920
+#define WRITE_SECONDS 5     /* an installed device answers this long after the upload, then reboots */
 
 typedef struct {
     uint32_t size, fs_ver, hw_ver, fw_ver;
@@ -79,11 +80,14 @@ typedef struct {
     char tty[20];           /* a console's pseudo-terminal, reported as its serial */
     uint32_t id;            /* the id it is open under, or NO_DEVICE */
     time_t back_at;         /* while it reboots: when it comes back */
+    time_t gone_at;         /* after an install: when it has written the image and reboots */
     uint32_t sent, received;
     unsigned char wizard[WIZARD_SIZE];                          /* FsFgtWizardSettingsInfo */
     unsigned char interfaces[MAX_INTERFACES][INTERFACE_SIZE];   /* FsFgtNetInterfaceInfo */
     int interface_count, logged_on, saved;
 } Device;
+
+#define GONE(d) ((d)->back_at && time(NULL) >= (d)->gone_at)
 
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
 static Device devices[MAX_DEVICES];
@@ -505,7 +509,7 @@ static Device *serving(int port, int web, const char *tty)
     pthread_mutex_lock(&lock);
     for (i = 0; i < device_count; i++) {
         Device *d = &devices[i];
-        if (d->back_at)
+        if (GONE(d))
             continue;
         if (tty ? d->console && !strcmp(d->tty, tty) : web ? d->web && d->web_port == port : d->telnet_port == port)
             return d;
@@ -822,7 +826,7 @@ int FsutpDeviceGetStatus(uint32_t id, DeviceStatus *st)
     Device *d;
     int rc = -1;
     pthread_mutex_lock(&lock);
-    if ((d = by_id(id)) && !d->back_at) {
+    if ((d = by_id(id)) && !GONE(d)) {
         st->ClosedReason = 0;
         st->WebListenHostIndex = st->TelnetListenHostIndex = st->CliListenHostIndex = 1;
         st->WebListenPort = d->web_port;
@@ -1102,7 +1106,8 @@ int FsutpDeviceUploadFirmware(uint32_t id, const char *path, uint32_t options, P
     pthread_mutex_lock(&lock);
     d->major = major; d->minor = minor; d->patch = patch; d->build = build;
     snprintf(d->firmware, sizeof d->firmware, "v%u.%u.%u,build%04u", major, minor, patch, build);
-    d->back_at = time(NULL) + d->reboot_seconds;
+    d->gone_at = time(NULL) + WRITE_SECONDS;
+    d->back_at = d->gone_at + d->reboot_seconds;
     save_state();
     pthread_mutex_unlock(&lock);
     return 0;

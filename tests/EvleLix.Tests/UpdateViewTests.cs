@@ -60,24 +60,36 @@ namespace EvleLix.Tests
             using (UpdateFolders folders = new UpdateFolders())
             {
                 ZalnoFen.RefreshModelNames();
-                AddDeviceModelForm add = new AddDeviceModelForm();
-                CheckedListBox models = Gui.Find<CheckedListBox>(add).Single();
-                Assert.Equal(new[] { "ZalnoFen-60C", "ZalnoFen-100D" }, models.Items.Cast<string>());
-                models.SetItemChecked(0, true);
-                Assert.Equal(new[] { "ZalnoFen-60C" }, add.GetCheckedModelNames());
-                FsupdDll.FsupdFgtFirmwareMonitor("ZalnoFen-60C", 0);
-
                 MainFrameViewFdsFirmware view = new MainFrameViewFdsFirmware();
                 view.OnShown(null, null);
+                string[] offered = null;
+                using (new Dialogs(d =>
+                {
+                    CheckedListBox models = Gui.Find<CheckedListBox>(d).Single();
+                    offered = models.Items.Cast<string>().ToArray();
+                    models.SetItemChecked(0, true);
+                    return DialogResult.OK;
+                }))
+                    Gui.Named<Button>(view, "addModelButton").PerformClick();
+                Assert.Equal(new[] { "ZalnoFen-60C", "ZalnoFen-100D" }, offered);
+
                 MainFrameViewFdsFirmwareControl row = Gui.Find<MainFrameViewFdsFirmwareControl>(view).Single();
                 Assert.Equal("ZalnoFen-60C", row.ModelName);
                 Control[] releases = Gui.Field<Control[]>(row, "onlineFirmwares");
                 Assert.Equal(new[] { "5.2.0", "5.0.2", "5.0.1" }, releases.Select(r => Gui.Field<Label>(r, "versionLabel").Text));
+                Assert.False(Gui.Field<Label>(row, "noUpdatesLabel").Visible);
 
                 Gui.Call(releases[0], "OnDownloadButtonClick", null, EventArgs.Empty);
                 Assert.True(Gui.PumpUntil(() => !Gui.Field<ProgressBar>(releases[0], "downloadProgressBar").Visible));
                 Assert.True(Gui.Field<PictureBox>(releases[0], "checkedPictureBox").Visible);
                 Assert.True(File.Exists(Path.Combine(folders.Store, "downloads", "FGT60C-5.2.0.out")));
+
+                // With the server folder unreadable the monitored model lists no releases.
+                UpdateFolders.Use(Path.Combine(folders.Root, "missing"), folders.Store);
+                view = new MainFrameViewFdsFirmware();
+                view.OnShown(null, null);
+                row = Gui.Find<MainFrameViewFdsFirmwareControl>(view).Single();
+                Assert.True(Gui.Field<Label>(row, "noUpdatesLabel").Visible);
             }
         }
 
@@ -103,6 +115,25 @@ namespace EvleLix.Tests
                 Assert.StartsWith("No updates are available.", CheckForUpdates());
                 UpdateFolders.Use(Path.Combine(folders.Root, "missing"), folders.Store);
                 Assert.StartsWith("Failed to check for updates (error -1).", CheckForUpdates());
+            }
+        }
+
+        [Fact]
+        public void ANewerProgramIsDownloadedAndOfferedForInstall()
+        {
+            using (UpdateFolders folders = new UpdateFolders("1.1.0"))
+            {
+                int asked = 0;
+                using (Dialogs dialogs = new Dialogs(d => ++asked == 1 ? DialogResult.Yes : DialogResult.No))
+                {
+                    MainFrameControl control = new MainFrameControl();
+                    control.CreateControl();
+                    Gui.Call(control, "StartCheckForUpdateThread");
+                    Assert.True(Gui.PumpUntil(() => dialogs.Seen.Count == 2));
+                    Assert.StartsWith("A new version of EvlaNia(1.1.0) is available.", dialogs.Seen[0]);
+                    Assert.StartsWith("A new version of EvlaNia(1.1.0) was downloaded successfully.", dialogs.Seen[1]);
+                }
+                Assert.True(File.Exists(Path.Combine(folders.Store, "installers", "setup.exe")));
             }
         }
     }
