@@ -208,10 +208,6 @@ namespace EvleLix
 				rememberCheckBox.Checked = true; // by default remember this device
 			}
 
-			if (!UsbZalnoFen.IsGaldaviaOSv43orLater())
-			{
-				HideCheckForUpdate();
-		  }
 
 
 
@@ -309,6 +305,13 @@ namespace EvleLix
 
 				configPanel.Top = versionGroupBox.Top + versionGroupBox.Height;
 			}
+
+			// After the firmware control is created, so that it is hidden too and the config rows
+			// stay moved up.
+			if (!UsbZalnoFen.IsGaldaviaOSv43orLater())
+			{
+				HideCheckForUpdate();
+		  }
 		}
 
 		// this is called after MainFrameView created the installStatusPanel
@@ -492,6 +495,9 @@ namespace EvleLix
 				// 0 is the blank item and -1 means no match.
 				if (downloadFirmwareAndUpgrade && firmwareComboBox.SelectedIndex > 0)
 				{
+					// A null sender does not read the combo box, so the matched image is named here.
+					string item = firmwareComboBox.SelectedItem.ToString();
+					uploadFirmwareFileName = item.Substring(item.IndexOf('|') + 1);
 					OnUploadFirmwareButtonClick(null, null);
 				}
 			}

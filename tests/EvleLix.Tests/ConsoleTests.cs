@@ -1,5 +1,8 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -114,17 +117,34 @@ namespace EvleLix.Tests
         [Fact]
         public void ToolsMenuStartsClientsForTheCurrentDeviceOnly()
         {
-            using (new DeviceDescription(DeviceDescription.Sample))
-            using (MainFrameForm form = new MainFrameForm())
+            // A telnet client that writes down what it was started with. Tools > Web is left out:
+            // this Mono gives up on the browser opener it finds, so it never opens a URL.
+            string bin = Path.Combine(Path.GetTempPath(), "evlelix-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(bin);
+            string telnet = Path.Combine(bin, "telnet");
+            File.WriteAllText(telnet, "#!/bin/sh\necho \"$*\" >> \"$0.log\"\n");
+            Process.Start("chmod", "+x " + telnet).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
             {
-                MainFrameControl control = Start(form, 1);
-                Assert.Equal("FGT60C3G10000001", control.GetCurrentZalnoFen().SerialNo);
-                // With no browser or telnet client installed the launch fails quietly.
-                control.OnMainMenuToolsWebClick(null, EventArgs.Empty);
-                control.OnMainMenuToolsCliClick(null, EventArgs.Empty);
-                control.ShowMainViewDevice();
-                Assert.Null(control.GetCurrentZalnoFen());
-                form.Close();
+                using (new DeviceDescription(DeviceDescription.Sample))
+                using (MainFrameForm form = new MainFrameForm())
+                {
+                    MainFrameControl control = Start(form, 1);
+                    control.OnMainMenuToolsCliClick(null, EventArgs.Empty);
+                    control.ShowMainViewDevice();
+                    control.OnMainMenuToolsCliClick(null, EventArgs.Empty);
+                    form.Close();
+                }
+                Assert.True(Gui.PumpUntil(() => File.Exists(telnet + ".log")));
+                Thread.Sleep(500);
+                Assert.Equal(new[] { "127.0.0.1 12323" }, File.ReadAllLines(telnet + ".log"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Directory.Delete(bin, true);
             }
         }
     }

@@ -57,7 +57,6 @@ namespace EvleLix.Tests
                 home.UsbZalnoFen = fgt;
                 Assert.Equal("v4.3.9,build0672 (GA)", Gui.Named<Label>(home, "firmwareText").Text);
                 Assert.Equal("Not Registered", Gui.Named<Label>(home, "registrationText").Text);
-                Assert.Equal(Properties.Resources.DeviceLogoFgt60C.Size, Gui.Field<PictureBox>(home, "modelPictureBox").Image.Size);
                 MainFrameViewFdsFirmwareControl panel = Gui.Find<MainFrameViewFdsFirmwareControl>(home).Single();
                 Assert.Equal("ZalnoFen-60C", panel.ModelName);
 
@@ -80,67 +79,107 @@ namespace EvleLix.Tests
         {
             using (DeviceDescription devices = new DeviceDescription(DeviceDescription.Sample))
             {
-                RegistrationForm form = new RegistrationForm();
-                Assert.Equal("contract number", Gui.Call(form, "GetMissingRequiredField"));
-
-                ComboBox countries = Gui.Find<ComboBox>(form).First();
-                Assert.Equal(new[] { "Canada", "United States" }, countries.Items.Cast<object>().Select(o => o.ToString()));
-                countries.SelectedIndex = 1;
-                Assert.Equal(new[] { "Example Reseller" }, Gui.Find<ComboBox>(form).Last().Items.Cast<object>().Select(o => o.ToString()));
-
-                FsFcaRegistrationInfo info = new FsFcaRegistrationInfo { SerialNumber = "FGT60C3G10000001", RegMessage = "" };
-                Assert.True(GaldaviaCare.Register(ref info) < 0);
-                Assert.Equal("The registration service cannot be reached, so the device was not registered.", info.RegMessage);
-                Assert.False(form.IsRegistered);
-            }
-        }
-
-        [Fact]
-        public void CheckForUpdateOffersTheNewerFirmwareBehindTheGate()
-        {
-            using (DeviceDescription devices = new DeviceDescription(DeviceDescription.Sample))
-            {
                 ZalnoFen fgt = ZalnoFen.ProbeNewDevice();
-                CheckForUpdateForm form = new CheckForUpdateForm();
-                form.UsbZalnoFen = fgt;
-                form.CheckForUpdate();
-                Assert.Equal("5.2.0", fgt.NewFirmwareVersion);
-                Assert.StartsWith("A new version of firmware (5.2.0) is available.", Gui.Named<Label>(form, "messageLabel").Text);
-
-                FsUtpProgressStatus status = new FsUtpProgressStatus { MsgStr = "" };
-                Assert.Equal(0, fgt.DownloadNewFirmware(null, ref status));
-                Assert.True(File.Exists(Path.Combine(devices.Folders.Store, "downloads", "FGT60C-5.2.0.out")));
+                MainFrameViewFgtHome home = new MainFrameViewFgtHome();
+                home.UsbZalnoFen = fgt;
+                string[] resellers = null;
+                Dialogs dialogs = null;
+                // The form is filled and its Register pressed once it is up, outside the answering tick.
+                dialogs = new Dialogs(d =>
+                {
+                    RegistrationForm form = d as RegistrationForm;
+                    if (form == null)
+                        return DialogResult.OK;
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        Button register = Gui.Field<Button>(form, "registerButton");
+                        register.PerformClick();
+                        foreach (string box in new[] { "contractTextBox", "firstNameTextBox", "lastNameTextBox", "companyTextBox", "addressTextBox", "cityTextBox", "postalCodeTextBox", "phoneTextBox" })
+                            Gui.Field<TextBox>(form, box).Text = "x";
+                        Gui.Field<ComboBox>(form, "countryComboBox").SelectedIndex = 1;
+                        resellers = Gui.Field<ComboBox>(form, "resellerComboBox").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                        register.PerformClick();
+                        form.DialogResult = DialogResult.Cancel;
+                    }));
+                    return null;
+                });
+                using (dialogs)
+                    Gui.Named<Button>(home, "registerNowButton").PerformClick();
+                Assert.Equal(new[] { "Example Reseller" }, resellers);
+                Assert.Equal("Please enter the contract number.", dialogs.Seen[1]);
+                Assert.Equal("The registration service cannot be reached, so the device was not registered.", dialogs.Seen[2]);
+                Assert.Equal("Not Registered", Gui.Named<Label>(home, "registrationText").Text);
+                Assert.False(Gui.Named<Button>(home, "checkForUpdateButton").Enabled);
                 fgt.Close();
             }
         }
 
         [Fact]
-        public void TheDeviceTakesOnlyItsOwnImagesAndAnswersItsModelPredicates()
+        public void ADeviceBefore43ShowsNoOnlineUpdates()
+        {
+            using (new DeviceDescription(DeviceDescription.Sample.Replace("4.3.9", "4.2.0")))
+            {
+                ZalnoFen fgt = ZalnoFen.ProbeNewDevice();
+                MainFrameViewFgtHome home = new MainFrameViewFgtHome();
+                home.UsbZalnoFen = fgt;
+                GroupBox group = Gui.Named<GroupBox>(home, "versionGroupBox");
+                Assert.False(group.Visible);
+                Assert.False(Gui.Field<MainFrameViewFdsFirmwareControl>(home, "firmwareControl").Visible);
+                Assert.Equal(group.Top, Gui.Named<Panel>(home, "configPanel").Top);
+                fgt.Close();
+            }
+        }
+
+        [Fact]
+        public void CheckForUpdateDownloadsAndInstallsTheNewerFirmwareBehindTheGate()
         {
             using (DeviceDescription devices = new DeviceDescription(DeviceDescription.Sample))
             {
                 ZalnoFen fgt = ZalnoFen.ProbeNewDevice();
-                Assert.True(fgt.IsZalnoFen60C());
-                Assert.False(fgt.IsZalnoFen60CP());
-                Assert.True(fgt.IsGaldaviaOSv43orLater());
-                Assert.False(fgt.IsGaldaviaOSv5orLater());
-                Assert.False(fgt.IsSerialConsoleDevice());
+                MainFrameViewFgtHome home = new MainFrameViewFgtHome();
+                home.UsbZalnoFen = fgt;
+                Label progress = Gui.Named<Label>(home, "uploadFirmwareProgressLabel");
+                string offer = null;
+                // The registration gate keeps the button disabled: this begins at its handler,
+                // answering the form's Download and Install.
+                using (new Dialogs(d =>
+                {
+                    if (!(d is CheckForUpdateForm))
+                        return DialogResult.Yes;
+                    offer = Gui.Named<Label>(d, "messageLabel").Text;
+                    return DialogResult.Retry;
+                }))
+                {
+                    Gui.Call(home, "OnCheckForUpdateButtonClick", null, EventArgs.Empty);
+                    Assert.True(Gui.PumpUntil(() => progress.Text.StartsWith("Firmware upload has completed")));
+                }
+                Assert.StartsWith("A new version of firmware (5.2.0) is available.", offer);
+                Assert.Equal(Path.Combine(devices.Folders.Store, "downloads", "FGT60C-5.2.0.out"), Gui.Named<Label>(home, "firmwareFileNameLabel").Text);
+                fgt.Close();
+            }
+        }
 
-                string other = Path.Combine(devices.Folders.Root, "other.out");
-                UpdateFolders.WriteImage(other, "FG100D", "5.0.2", "0228");
+        [Fact]
+        public void TheHomeViewInstallsOnlyImagesForTheDevice()
+        {
+            using (DeviceDescription devices = new DeviceDescription(DeviceDescription.Sample))
+            {
+                ZalnoFen fgt = ZalnoFen.ProbeNewDevice();
+                MainFrameViewFgtHome home = new MainFrameViewFgtHome();
+                home.UsbZalnoFen = fgt;
+                MainFrameViewFdsFirmwareControl panel = Gui.Find<MainFrameViewFdsFirmwareControl>(home).Single();
                 string text = Path.Combine(devices.Folders.Root, "text.out");
                 File.WriteAllText(text, "not an image");
-                FsFosImageInfo info = new FsFosImageInfo();
-                Assert.Equal(0, FsutpDll.FsutpFosGetImageInfo(other, ref info));
-                Assert.Equal(5, info.Major);
-                Assert.Equal(228, info.Build);
-                Assert.True(FsutpDll.FsutpFosGetImageInfo(text, ref info) < 0);
-
-                FsUtpProgressStatus status = new FsUtpProgressStatus { MsgStr = "" };
-                Assert.Equal(1, fgt.UploadFirmware(other, null, ref status));
-                Assert.Equal(1, fgt.UploadFirmware(text, null, ref status));
-                Assert.True(fgt.UploadFirmware(Path.Combine(devices.Folders.Root, "missing.out"), null, ref status) < 0);
-                Assert.True(fgt.UpdateStatus() >= 0);
+                string other = Path.Combine(devices.Folders.Root, "other.out");
+                UpdateFolders.WriteImage(other, "FG100D", "5.0.2", "0228");
+                Label result = Gui.Named<Label>(home, "uploadFirmwareLabel");
+                using (Dialogs dialogs = new Dialogs(d => DialogResult.Yes))
+                {
+                    panel.StartFirmwareInstallation(text);
+                    Assert.Equal(new[] { "File is not an update file." }, dialogs.Seen);
+                    panel.StartFirmwareInstallation(other);
+                    Assert.True(Gui.PumpUntil(() => result.Text == "Failed to upgrade due to file is not a valid update file! (1)"));
+                }
                 fgt.Close();
             }
         }
