@@ -1189,7 +1189,7 @@ namespace EvleLix
         /// </summary>
         private bool DoWizPageWifiValidating()
         {
-            string myInterfaceName = "internal";
+            string myInterfaceName = "wifi";
             uint myIP = AppHelper.IPv4AddressToUint32(this.wizPageWifi.Ip);
             uint myMask = AppHelper.IPv4AddressToUint32(this.wizPageWifi.Mask);
             if (this.IsSubnetOverlap(myInterfaceName, myIP, myMask, "adsl") == true)
@@ -1626,6 +1626,7 @@ namespace EvleLix
             this.wizPageModem.ModemUsername = fws.ModemUsername;
             this.wizPageModem.ModemPassword = fws.ModemPassword;
             this.wizPageModem.ModemDns1 = fws.ModemDns1;
+            this.wizPageModem.ModemDns2 = fws.ModemDns2;
 
             this.wizPageLan.Ip = fws.LanIp;
             this.wizPageLan.Mask = fws.LanMask;
@@ -1919,7 +1920,7 @@ namespace EvleLix
             {
             case FgtSetupWizard.WAN_TOPOLOGY_1:
                 fws.WizModemChanged = false;
-                fws.WizWan1Changed = false;
+                fws.WizWan2Changed = false;
                 break;
             case FgtSetupWizard.WAN_TOPOLOGY_2:
                 fws.WizWan1Changed = false;
@@ -1976,10 +1977,12 @@ namespace EvleLix
             this.Cursor = Cursors.Default;
 
             string temp = "";
-            // A negative result is appended to the message in parentheses.
+            // A negative result is a failed save, told with the code in parentheses.
             if (startErrCode < 0)
             {
                 temp = " (" + startErrCode.ToString() + ")";
+                MessageBox.Show("Failed to save the device settings." + temp, "EvlaNia", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
 
             // The follow-up text names the web manager only when IsWebAvailable reports it.

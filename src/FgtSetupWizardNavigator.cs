@@ -310,8 +310,8 @@ namespace EvleLix
 				default: break;
 			}
 			
-			// Re-entering the same step leaves the colors as they are.
-			if (this.currentNavLabel == newNavLabel)
+			// Re-entering the same step, or a page with no step label, leaves the colors as they are.
+			if (this.currentNavLabel == newNavLabel || newNavLabel == null)
 			{
 				return;
 			}

@@ -44,19 +44,25 @@ public class FgtSetupWizardPageModem : FgtSetupWizardPage
         set { dns1TextBox.Text = value; }
     }
 
+    // The page has no field for a second DNS server, so the one loaded is kept for the save.
+    private string modemDns2 = "0.0.0.0";
+
     public string ModemDns2
     {
-        get { return "0.0.0.0"; }
-        set { }
+        get { return modemDns2; }
+        set { modemDns2 = value; }
     }
+
+    // Kept apart from the text box's Visible, which WinForms reports as false while the page
+    // itself is hidden, even after setting true.
+    private bool dnsVisible = true;
 
     public bool DnsVisible
     {
-        // Reads the text box's Visible, which WinForms reports as false while the page itself is
-        // hidden, even after setting true.
-        get { return dns1TextBox.Visible; }
+        get { return dnsVisible; }
         set
         {
+            dnsVisible = value;
             dns1Label.Visible = value;
             dns1TextBox.Visible = value;
         }

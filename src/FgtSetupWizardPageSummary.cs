@@ -294,33 +294,39 @@ namespace EvleLix
                 return;
 
             TextWriter tw = new StreamWriter(saveFileDialog.FileName);
-            tw.WriteLine("Serial Number: "+fgt.SerialNo);
-            // Visible is false whenever the page is hidden; this relies on the button being
-            // clicked while the page is shown. Lines follow this fixed order, not the on-screen
-            // order.
-            if (passwordLabel.Visible)
-                tw.WriteLine(passwordLabel.Text+" "+passwordText.Text);
-            if (timezoneLabel.Visible)
-                tw.WriteLine(timezoneLabel.Text + " " + timezoneText.Text);
-            if (modemLabel.Visible)
-                tw.WriteLine(modemLabel.Text + " " + modemText.Text);
-            if (wanPrimaryLabel.Visible)
-                tw.WriteLine(wanPrimaryLabel.Text + " " + wanPrimaryText.Text);
-            if (wanSecondaryLabel.Visible)
-                tw.WriteLine(wanSecondaryLabel.Text + " " + wanSecondaryText.Text);
-            if (lanLabel.Visible)
-                tw.WriteLine(lanLabel.Text + " " + lanText.Text);
-            if (wifiLabel.Visible)
-                tw.WriteLine(wifiLabel.Text + " " + wifiText.Text);
-            if (scheduleLabel.Visible)
-                tw.WriteLine(scheduleLabel.Text + " " + scheduleText.Text);
-            if (policyLabel.Visible)
-                tw.WriteLine(policyLabel.Text + " " + policyText.Text);
-            if (serverLabel.Visible)
-                tw.WriteLine(serverLabel.Text + " " + serverText.Text);
-            if (vpnLabel.Visible)
-                tw.WriteLine(vpnLabel.Text + " " + vpnText.Text);
-            tw.Close();
+            try
+            {
+                tw.WriteLine("Serial Number: "+fgt.SerialNo);
+                // Visible is false whenever the page is hidden; this relies on the button being
+                // clicked while the page is shown. Lines follow this fixed order, not the on-screen
+                // order.
+                if (passwordLabel.Visible)
+                    tw.WriteLine(passwordLabel.Text+" "+passwordText.Text);
+                if (timezoneLabel.Visible)
+                    tw.WriteLine(timezoneLabel.Text + " " + timezoneText.Text);
+                if (modemLabel.Visible)
+                    tw.WriteLine(modemLabel.Text + " " + modemText.Text);
+                if (wanPrimaryLabel.Visible)
+                    tw.WriteLine(wanPrimaryLabel.Text + " " + wanPrimaryText.Text);
+                if (wanSecondaryLabel.Visible)
+                    tw.WriteLine(wanSecondaryLabel.Text + " " + wanSecondaryText.Text);
+                if (lanLabel.Visible)
+                    tw.WriteLine(lanLabel.Text + " " + lanText.Text);
+                if (wifiLabel.Visible)
+                    tw.WriteLine(wifiLabel.Text + " " + wifiText.Text);
+                if (scheduleLabel.Visible)
+                    tw.WriteLine(scheduleLabel.Text + " " + scheduleText.Text);
+                if (policyLabel.Visible)
+                    tw.WriteLine(policyLabel.Text + " " + policyText.Text);
+                if (serverLabel.Visible)
+                    tw.WriteLine(serverLabel.Text + " " + serverText.Text);
+                if (vpnLabel.Visible)
+                    tw.WriteLine(vpnLabel.Text + " " + vpnText.Text);
+            }
+            finally
+            {
+                tw.Close();
+            }
         }
 
 		protected override void Dispose(bool disposing)

@@ -160,9 +160,11 @@ namespace EvleLix
             ip5TextBox.Text = "";
             iPort5TextBox.Text = "";
 
-            // The height 55 + 1 = 56 shows row 1 only.
+            // The height 55 + 1 = 56 shows row 1 only, with the add button beside it.
             this.virtualServersPanel.Height = this.ePort1TextBox.Bottom + 1;
             this.ShowOrHideVirtualServers();
+            this.addVirtualServerButton.Top = this.ePort1TextBox.Top;
+            this.addVirtualServerButton.Enabled = true;
         }
 
         public bool VipEnabled

@@ -107,6 +107,20 @@ namespace EvleLix.Tests
                 FgtSetupWizard wizard = Open(out fgt);
                 // Welcome, Password, Time Zone, Topology, WAN1, LAN, Schedule, Policy, Server, VPN, Summary.
                 Assert.Equal(new[] { 1000, 1100, 1200, 2000, 2100, 2500, 3100, 3200, 3300, 3400, 9000 }, Route(wizard, 1));
+                // A page with no step in the navigator leaves the current step as it is.
+                Gui.Field<FgtSetupWizardNavigator>(wizard, "wizNavigator").OnWizardPageChanged(new FgtSetupWizardPageWan2());
+                // The server page takes five rows; loading the settings again leaves row 1, beside which rows
+                // are added again.
+                FgtSetupWizardPageVirtualServer server = Gui.Field<FgtSetupWizardPageVirtualServer>(wizard, "wizPageVirtualServer");
+                Button add = Gui.Field<Button>(server, "addVirtualServerButton");
+                server.VipEnabled = true;
+                for (int i = 0; i < 4; i++)
+                    Gui.Call(server, "OnAddVirtualServerButtonClick", null, EventArgs.Empty);
+                Assert.False(add.Enabled);
+                wizard.LoadSettings();
+                server.VipEnabled = true;
+                Assert.True(add.Enabled);
+                Assert.Equal(Gui.Field<TextBox>(server, "ePort1TextBox").Top, add.Top);
                 wizard.Reset();
                 Assert.Equal(new[] { 1000, 1100, 1200, 2000, 2100, 2200, 2300, 2500, 3100, 3200, 3400, 9000 }, Route(wizard, 3));
                 wizard.Reset();
@@ -205,7 +219,9 @@ namespace EvleLix.Tests
         [Fact]
         public void FinishSavesOnTheDeviceAndANewStartLoadsItBack()
         {
-            using (DeviceDescription devices = new DeviceDescription(DeviceDescription.Sample + Config))
+            // The change flags and the modem's second DNS, which no page shows, come from the device.
+            using (DeviceDescription devices = new DeviceDescription(DeviceDescription.Sample + Config +
+                "wizard.WizWan1Changed = 1\nwizard.WizWan2Changed = 1\nwizard.ModemDns2 = 10.0.0.53\n"))
             {
                 ZalnoFen fgt;
                 FgtSetupWizard wizard = Open(out fgt);
@@ -236,6 +252,9 @@ namespace EvleLix.Tests
                 Assert.Contains("wizard.LanIp = 192.168.2.1\n", state);
                 Assert.Contains("interface = Name=internal; ", state);
                 Assert.Contains("Ip=192.168.2.1; Mask=255.255.255.0;", state);
+                // Topology 1 uses WAN1 alone: its change is kept, the unused WAN2's is cleared.
+                Assert.Contains("wizard.WizWan1Changed = 1\nwizard.WizWan2Changed = 0\n", state);
+                Assert.Contains("wizard.ModemDns2 = 10.0.0.53\n", state);
                 fgt.Close();
 
                 // A new start reads the description and its state again.
@@ -250,6 +269,14 @@ namespace EvleLix.Tests
                 wizard.UsbZalnoFen = fgt;
                 wizard.LoadSettings();
                 Assert.Equal("192.168.2.1", Gui.Field<FgtSetupWizardPageLan>(wizard, "wizPageLan").Ip);
+
+                // A save the device refuses is told as a failure.
+                fgt.Logout();
+                using (Dialogs dialogs = new Dialogs(d => d is WaitForm ? (DialogResult?)null : DialogResult.OK))
+                {
+                    Gui.Call(wizard, "OnWizButtonFinishClick", null, EventArgs.Empty);
+                    Assert.Equal("Failed to save the device settings. (-1)", dialogs.Seen.Last());
+                }
                 fgt.Close();
             }
         }
