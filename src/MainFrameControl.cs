@@ -110,11 +110,12 @@ namespace EvleLix
 			{
 				FsupdDll.FsupdFxpAccessModule((uint)FsupdDll.FsupdFxpAccessTechnology.TELNET_CLIENT);
 				// Process.Start throws when the command cannot be run, such as when no telnet
-				// client is installed. The error is dropped and nothing opens.
+				// client is installed. The user is told, and nothing opens.
 				Process.Start("telnet", fgt.TcpHostTelnet + " " + fgt.TcpPortTelnet);
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				MessageBox.Show("Failed to start the Telnet client.\n\n" + ex.Message, "EvlaNia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
 		}
 
@@ -272,11 +273,12 @@ namespace EvleLix
 				{
 					Process.Start(updateContext.InstallerFile);
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
+					// The program stays open when the installer cannot be started.
+					MessageBox.Show("Failed to start the installer of the new version.\n\n" + ex.Message, "EvlaNia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					return;
 				}
-				// The form closes whether or not the installer started, since a failed start is
-				// swallowed above.
 				FindForm().Close();
 			}));
 		}

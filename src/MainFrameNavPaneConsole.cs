@@ -75,6 +75,7 @@ namespace EvleLix
 						navPanel.Controls.Remove(c);
 						navPanel.Height -= pane.Height;
 						this.Height -= pane.Height;
+						pane.Dispose();
 						break;
 					}
 				}

@@ -249,10 +249,12 @@ namespace EvleLix
             DialogResult result = adf.ShowDialog();
             if (result != DialogResult.OK)
             {
+                adf.Dispose();
                 return;
             }
 
             string[] modelNames = adf.GetCheckedModelNames();
+            adf.Dispose();
             if (modelNames == null || modelNames.Length < 1)
             {
                 return;
@@ -304,6 +306,7 @@ namespace EvleLix
             }
 
             listPanel.Controls.Remove(fcCurrent);
+            fcCurrent.Dispose();
             listPanel.ResumeLayout();
 
             // After removal nothing is selected, so removing again is blocked until another row is

@@ -111,6 +111,10 @@ namespace EvleLix {
     }
 
     private void OnMsgTimerTick(object sender, EventArgs e) {
+      // Once the tool has exited, the wait lets its last output lines arrive for the flush below.
+      if (watermarkCmdProcess != null && watermarkCmdProcess.HasExited) {
+        watermarkCmdProcess.WaitForExit();
+      }
       lock(outputMsg) {
         if (outputMsg.Length > 0) {
           // Length counts characters: past 10,485,760 the oldest 524,288 are dropped before the
@@ -227,7 +231,17 @@ namespace EvleLix {
       watermarkCmdProcess.EnableRaisingEvents = true;
       watermarkCmdProcess.OutputDataReceived += new DataReceivedEventHandler(OnReceivedMsgData);
 
-      watermarkCmdProcess.Start();
+      try {
+        watermarkCmdProcess.Start();
+      } catch (Exception ex) {
+        // A tool that cannot be started leaves the page editable again, with the reason shown.
+        stdoutTextBox.AppendText(ex.Message + "\r\n");
+        watermarkCmdProcess = null;
+        bkgPanel.Enabled = true;
+        applyWatermarkButton.Enabled = true;
+        Cursor.Current = Cursors.Default;
+        return;
+      }
 
       Thread.Sleep(100);
 

@@ -301,6 +301,7 @@ namespace EvleLix
                 // 
                 this.networkDescTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                 this.networkDescTextBox.Location = new System.Drawing.Point(189, 223);
+                this.networkDescTextBox.MaxLength = 63;
                 this.networkDescTextBox.Name = "networkDescTextBox";
                 this.networkDescTextBox.Size = new System.Drawing.Size(454, 22);
                 this.networkDescTextBox.TabIndex = 21;
