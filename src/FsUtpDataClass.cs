@@ -57,8 +57,8 @@ namespace EvleLix
     {
         /// <summary>
         /// The progress callback receives this record by reference from native code, so its layout
-        /// must match exactly. The sixteen counters take 64 bytes and the next four ints 16 more,
-        /// so MsgStr starts at offset 80 and the record is 1040 bytes.
+        /// must match exactly. The twelve counters take 48 bytes and the next four ints 16 more,
+        /// so MsgStr starts at offset 64 and the record is 1024 bytes.
         /// </summary>
         public uint IdA;
         public uint IdB;

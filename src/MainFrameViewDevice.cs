@@ -165,7 +165,8 @@ namespace EvleLix
 
         private void OnDeviceListViewItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
         {
-            this.deleteButton.Enabled = this.deviceListView.SelectedItems.Count > 0;
+            // Delete stays off while a check runs, as the check's start set it.
+            this.deleteButton.Enabled = this.deviceListView.SelectedItems.Count > 0 && !this.refreshTimer.Enabled;
         }
 
         private void OnDeviceListViewKeyDown(object sender, KeyEventArgs e)
@@ -174,6 +175,8 @@ namespace EvleLix
             {
                 FsupdDll.FsupdFgtUnrememberDevice(this.deviceListView.SelectedItems[0].SubItems[1].Text);
                 this.deviceListView.Items.Remove(this.deviceListView.SelectedItems[0]);
+                // As the Delete button does, without ending a running check early.
+                this.checkForUpdateButton.Enabled = this.deviceListView.Items.Count > 0 && !this.refreshTimer.Enabled;
             }
         }
 

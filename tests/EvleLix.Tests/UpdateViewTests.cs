@@ -48,6 +48,14 @@ namespace EvleLix.Tests
 
                 ListView list = Gui.Named<ListView>(view, "deviceListView");
                 IntPtr handle = list.Handle;
+                // A device selected while a check runs is not deleted, and the check still ends.
+                Gui.Named<Button>(view, "checkForUpdateButton").PerformClick();
+                list.Items[0].Selected = true;
+                using (new Dialogs(d => DialogResult.Yes))
+                    Gui.Named<Button>(view, "deleteButton").PerformClick();
+                Assert.True(Gui.PumpUntil(() => !Gui.Named<ProgressBar>(view, "checkForUpdateProgressBar").Visible));
+                Assert.Equal(2, list.Items.Count);
+
                 list.Items[0].Selected = true;
                 Gui.Call(view, "OnDeviceListViewKeyDown", list, new KeyEventArgs(Keys.Delete));
                 Assert.Equal(new[] { "FG100D3G10000002" }, Statuses(new MainFrameViewDevice()).Select(s => s.Split(':')[0]));
