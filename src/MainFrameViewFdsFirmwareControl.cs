@@ -190,7 +190,7 @@ namespace EvleLix
                 if (ownerFirmwareControl.IsForZalnoFenHomeView())
                 {
                     // Install shows exactly when remove does, that is only when the image exists.
-                    installButton.Visible = removeButton.Visible;
+                    installButton.Visible = firmwareFile != "";
                 }
             }
 

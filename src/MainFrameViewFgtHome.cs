@@ -468,8 +468,16 @@ namespace EvleLix
 				downloadFirmwareThread = null;
 				EnableCheckForUpdateFunction(true);
 
+				// Only a download that succeeded with a newer release leaves a version.
 				string newFirmwareVersion = UsbZalnoFen.NewFirmwareVersion;
-				checkForUpdateLabel.Text = String.Format("The firmware {0} is downloaded successfully.", newFirmwareVersion);
+				if (newFirmwareVersion != "")
+				{
+					checkForUpdateLabel.Text = String.Format("The firmware {0} is downloaded successfully.", newFirmwareVersion);
+				}
+				else
+				{
+					checkForUpdateLabel.Text = "Failed to download the firmware.";
+				}
 
 				if (newFirmwareVersion != "")
 				{
@@ -562,6 +570,7 @@ namespace EvleLix
 			{
 				checkForUpdateLabel.Text = checkForUpdateForm.CheckForUpdateErrorDesc;
 			}
+			checkForUpdateForm.Dispose();
 
 			// OK downloads only; Retry downloads and then upgrades.
 			if (hr == DialogResult.OK || hr == DialogResult.Retry)	// start downloading
@@ -823,8 +832,9 @@ namespace EvleLix
 			uploadFirmwareThread = new Thread(new ThreadStart(this.UploadFirmwareThreadProc));
 			uploadFirmwareThread.Start();
 
+			// Spin only while the worker has not started; one that already ended is done.
 			do {
-			} while (!uploadFirmwareThread.IsAlive);
+			} while (!uploadFirmwareThread.IsAlive && (uploadFirmwareThread.ThreadState & ThreadState.Unstarted) != 0);
 
 			if (uploadFirmwareProgressTimer == null)
 			{

@@ -1172,7 +1172,12 @@ namespace EvleLix
 
             errorDesc = this.fgtUpdateContext.ErrorDesc;
 
-            // Any nonzero result from the native call counts as done.
+            // Any nonzero result from the native call counts as done, and the context then holds
+            // the version found.
+            if (errorCode != 0)
+            {
+                this.newFirmwareVersion = this.fgtUpdateContext.FirmwareVersion;
+            }
             return (errorCode != 0);
         }
 

@@ -63,6 +63,7 @@ namespace EvleLix.Tests
                 Label result = Gui.Named<Label>(home, "checkForUpdateLabel");
                 Assert.True(Gui.PumpUntil(() => { home.OnMainFrameRefreshTimer(); return result.Text.StartsWith("Please register"); }));
                 Assert.Equal("Please register this device for firmware updates.", result.Text);
+                Assert.Equal("5.2.0", fgt.NewFirmwareVersion);
                 Assert.False(Gui.Named<Button>(home, "checkForUpdateButton").Enabled);
                 Assert.Equal(ZalnoFen.RegStatus.NotRegistered, fgt.GetRegStatus());
 
@@ -155,6 +156,48 @@ namespace EvleLix.Tests
                 }
                 Assert.StartsWith("A new version of firmware (5.2.0) is available.", offer);
                 Assert.Equal(Path.Combine(devices.Folders.Store, "downloads", "FGT60C-5.2.0.out"), Gui.Named<Label>(home, "firmwareFileNameLabel").Text);
+                fgt.Close();
+            }
+        }
+
+        [Fact]
+        public void ADownloadFailureIsNotReportedAsADownload()
+        {
+            using (DeviceDescription devices = new DeviceDescription(DeviceDescription.Sample))
+            {
+                ZalnoFen fgt = ZalnoFen.ProbeNewDevice();
+                MainFrameViewFgtHome home = new MainFrameViewFgtHome();
+                home.UsbZalnoFen = fgt;
+                Label result = Gui.Named<Label>(home, "checkForUpdateLabel");
+                // The release is offered, then its image is gone from the server before the download.
+                using (new Dialogs(d =>
+                {
+                    File.Delete(Path.Combine(devices.Folders.Server, "FGT60C-5.2.0.out"));
+                    return DialogResult.OK;
+                }))
+                    Gui.Call(home, "OnCheckForUpdateButtonClick", null, EventArgs.Empty);
+                Assert.True(Gui.PumpUntil(() => result.Visible));
+                Assert.Equal("Failed to download the firmware.", result.Text);
+                fgt.Close();
+            }
+        }
+
+        [Fact]
+        public void AReleaseDownloadedBeforeTheHomeViewIsShownOffersInstall()
+        {
+            using (DeviceDescription devices = new DeviceDescription(DeviceDescription.Sample))
+            using (Form form = new Form())
+            {
+                Directory.CreateDirectory(Path.Combine(devices.Folders.Store, "downloads"));
+                UpdateFolders.WriteImage(Path.Combine(devices.Folders.Store, "downloads", "FGT60C-5.2.0.out"), "FGT60C", "5.2.0", "0589");
+                ZalnoFen fgt = ZalnoFen.ProbeNewDevice();
+                MainFrameViewFgtHome home = new MainFrameViewFgtHome();
+                home.Parent = form;
+                home.UsbZalnoFen = fgt;
+                form.Show();
+                Control[] releases = Gui.Field<Control[]>(Gui.Find<MainFrameViewFdsFirmwareControl>(home).Single(), "onlineFirmwares");
+                Assert.Equal("5.2.0", Gui.Field<Label>(releases[0], "versionLabel").Text);
+                Assert.True(Gui.Field<Button>(releases[0], "installButton").Visible);
                 fgt.Close();
             }
         }
