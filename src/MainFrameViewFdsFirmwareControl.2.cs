@@ -310,11 +310,14 @@ namespace EvleLix
             if (!isUploadedFirmwareVisible) { OnUploadTrianglePictureBoxClick(null, null); }
             Highlight();
 
-            OpenFileDialog ofd = new OpenFileDialog();
-            if (ofd.ShowDialog(this) != DialogResult.OK) { return; }
+            String fileName;
+            using (OpenFileDialog ofd = new OpenFileDialog())
+            {
+                if (ofd.ShowDialog(this) != DialogResult.OK) { return; }
 
-            FsupdDll.FsupdFgtFirmwareUpload(ModelName, ofd.FileName, 0);
-            String fileName = Path.GetFileName(ofd.FileName);
+                FsupdDll.FsupdFgtFirmwareUpload(ModelName, ofd.FileName, 0);
+                fileName = Path.GetFileName(ofd.FileName);
+            }
 
             RefreshUploadFirmwares();
             // IndexOf returns -1 if the name is not listed, which leaves nothing selected.
