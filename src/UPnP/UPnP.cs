@@ -89,7 +89,7 @@ namespace EvleLix.UPnP
                 return;
 
             // get UpnpSearcherSsdpHttpClient passed in async WebClient
-            UpnpSearcherSsdpHttpClient ssdpHttpClient = sender as UpnpSearcherSsdpHttpClient;
+            UpnpSearcherSsdpHttpClient ssdpHttpClient = e.UserState as UpnpSearcherSsdpHttpClient;
             if (ssdpHttpClient == null)
                 return;
 
@@ -169,7 +169,7 @@ namespace EvleLix.UPnP
                         string locationUrl = "";
 
                         // get URL from Location: header
-                        int pos = strMsg.IndexOf("Location: http://");
+                        int pos = strMsg.IndexOf("Location: http://", StringComparison.OrdinalIgnoreCase);
                         if (pos >= 0)
                         {
                             int posEndOfLine = strMsg.IndexOf('\r', pos + 16);
@@ -209,22 +209,31 @@ namespace EvleLix.UPnP
             if (udpClientList == null || udpClientList.Count < 1)
                 return;
 
-            SendMultiCastMSearch(udpClientList);
-            Thread.Sleep(20);
-
-            // receive MSEARCH responses until timeout
-            Stopwatch sw = Stopwatch.StartNew();
-            // The do-while runs at least one receive pass, even when the timeout is zero or
-            // negative.
-            do
+            try
             {
-                // The thread sleeps only after an empty pass, so a burst of responses is drained
-                // without delay.
-                int received = RecvMultiCastMSearchResponse(udpClientList);
-                if (received <= 0)
-                    Thread.Sleep(100);
+                SendMultiCastMSearch(udpClientList);
+                Thread.Sleep(20);
+
+                // receive MSEARCH responses until timeout
+                Stopwatch sw = Stopwatch.StartNew();
+                // The do-while runs at least one receive pass, even when the timeout is zero or
+                // negative.
+                do
+                {
+                    // The thread sleeps only after an empty pass, so a burst of responses is drained
+                    // without delay.
+                    int received = RecvMultiCastMSearchResponse(udpClientList);
+                    if (received <= 0)
+                        Thread.Sleep(100);
+                }
+                while (sw.ElapsedMilliseconds < mTimeoutMilliseconds);
             }
-            while (sw.ElapsedMilliseconds < mTimeoutMilliseconds);
+            finally
+            {
+                // The clients are closed also when the search is aborted.
+                foreach (UdpClient uc in udpClientList)
+                    uc.Close();
+            }
 
             // small delay to give a time to async web client finishes downloading device descriptor xml
             Thread.Sleep(20);
@@ -265,7 +274,7 @@ namespace EvleLix.UPnP
 
         public void DownloadStringAsync(Uri address)
         {
-            mWebClient.DownloadStringAsync(address);
+            mWebClient.DownloadStringAsync(address, this);
         }
     }
 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
+using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
 using EvleLix.UPnP;
@@ -138,6 +139,51 @@ namespace EvleLix.Tests
             // The listener the first change starts must not keep the program alive.
             Assert.True(((System.Threading.Thread)typeof(OemBrickcomUdpProtocol).GetField("mUdpMulticastListenerThread",
                 System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null)).IsBackground);
+        }
+
+        /// <summary>
+        /// The UDP sockets open in the namespace whose local address holds the text, e.g. ":3953" for
+        /// port 14675 or "0100007F:" for 127.0.0.1.
+        /// </summary>
+        static int UdpSockets(string local)
+        {
+            return File.ReadAllLines("/proc/net/udp").Skip(1).Count(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)[1].Contains(local));
+        }
+
+        [Fact]
+        public void SsdpSearchAddsTheCameraWhoseAnswerNamesItsDescriptionInCapitals()
+        {
+            HttpListener http = new HttpListener();
+            http.Prefixes.Add("http://127.0.0.1:14680/");
+            http.Start();
+            http.BeginGetContext(r =>
+            {
+                HttpListenerContext c = http.EndGetContext(r);
+                byte[] xml = Encoding.UTF8.GetBytes("<root><device>" + string.Concat(new[] { "deviceType", "friendlyName", "manufacturer",
+                    "manufacturerURL", "modelDescription", "modelName", "modelNumber", "modelURL", "serialNumber", "UDN", "UPC",
+                    "presentationURL", "serviceType", "serviceId" }.Select(n => "<" + n + ">" + (n == "manufacturer" ? "Garleto Inc." : "") + "</" + n + ">")) + "</device></root>");
+                c.Response.OutputStream.Write(xml, 0, xml.Length);
+                c.Response.Close();
+            }, null);
+            UdpClient ssdp = new UdpClient(1900);
+            ssdp.JoinMulticastGroup(IPAddress.Parse("239.255.255.250"));
+            ssdp.BeginReceive(r =>
+            {
+                IPEndPoint from = null;
+                ssdp.EndReceive(r, ref from);
+                byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nLOCATION: http://127.0.0.1:14680/camera.xml\r\n\r\n");
+                ssdp.Send(answer, answer.Length, from);
+            }, null);
+            int before = UdpSockets("0100007F:");
+            UpnpDeviceManager manager = UpnpDeviceManager.CreateUpnpDeviceManager(UpnpDeviceFamily.Unknown);
+            UpnpSearcherSsdp searcher = new UpnpSearcherSsdp(manager);
+            manager.AddUpnpSearcher(searcher);
+            manager.StartSearchingDevices(1000);
+            Gui.Field<System.Threading.Thread>(searcher, "mSearchThread").Join();
+            ssdp.Close();
+            http.Close();
+            Assert.Equal(new[] { "127.0.0.1" }, manager.GetGaldaviaCameraDevices().Select(c => c.IPv4Address));
+            Assert.Equal(before, UdpSockets("0100007F:"));
         }
 
         static byte[] SearchAck(int size, string mac, string macAgain, string company)
