@@ -151,6 +151,18 @@ namespace EvleLix.Tests
         }
 
         [Fact]
+        public void ASearchStartedAgainLeavesNoListenerBehind()
+        {
+            int before = UdpSockets(":3953");
+            UpnpDeviceManager manager = UpnpDeviceManager.CreateUpnpDeviceManager(UpnpDeviceFamily.GaldaviaCamera);
+            manager.StartSearchingDevices(1000);
+            System.Threading.Thread.Sleep(300);
+            manager.StartSearchingDevices(300);
+            Assert.True(Gui.PumpUntil(() => manager.SearchingDevicesDone));
+            Assert.Equal(before, UdpSockets(":3953"));
+        }
+
+        [Fact]
         public void SsdpSearchAddsTheCameraWhoseAnswerNamesItsDescriptionInCapitals()
         {
             HttpListener http = new HttpListener();

@@ -57,10 +57,11 @@ namespace EvleLix.UPnP.GaldaviaCamera.OemBrickcom
 
         private void SearchThreadProc()
         {
+            UpnpMulticastListener multicastListener = null;
             try
             {
                 // create listen socket && send/receive buffer
-                UpnpMulticastListener multicastListener = new UpnpMulticastListener("234.2.2.9", 14675);
+                multicastListener = new UpnpMulticastListener("234.2.2.9", 14675);
                 IPEndPoint receiveEndpoint = new IPEndPoint(IPAddress.Any, 0);
 
 
@@ -107,13 +108,15 @@ namespace EvleLix.UPnP.GaldaviaCamera.OemBrickcom
                 // Devices are handed over once, after the whole wait, not as each reply arrives.
                 mUpnpDeviceManager.AddUpnpDeviceList(devList);
 
-                // close the listen socket
-                multicastListener.Close();
-                multicastListener = null;
-
             }
             catch
             {
+            }
+            finally
+            {
+                // close the listen socket, also when the search is aborted or fails
+                if (multicastListener != null)
+                    multicastListener.Close();
             }
 
             // This is outside the try, so the flag is set even when setup or sending fails.
