@@ -163,6 +163,23 @@ namespace EvleLix.Tests
         }
 
         [Fact]
+        public void ANewSettingFailsWhenOnlyAnotherCameraAnswers()
+        {
+            OemBrickcomCamera absent = new OemBrickcomCamera();
+            absent.MacAddress = "00:1a:07:99:99:99";
+            byte[] ack = new byte[192];
+            ack[16] = 118;
+            Encoding.ASCII.GetBytes("00:50:c2:00:00:01").CopyTo(ack, 18);
+            ack[64] = 7;
+            using (UdpClient other = new UdpClient())
+            using (Timer timer = new Timer { Interval = 200, Enabled = true })
+            {
+                timer.Tick += (sender, e) => other.Send(ack, ack.Length, new IPEndPoint(IPAddress.Parse("234.2.2.9"), 14675));
+                Assert.NotEqual(0, OemBrickcomUdpProtocol.ConfigNetworkSettings(absent, new UpnpNetworkSettings()));
+            }
+        }
+
+        [Fact]
         public void SsdpSearchAddsTheCameraWhoseAnswerNamesItsDescriptionInCapitals()
         {
             HttpListener http = new HttpListener();

@@ -312,6 +312,7 @@ namespace EvleLix.UPnP.GaldaviaCamera.OemBrickcom
 
                             foreach (UnicastIPAddressInformation addr in adapter.GetIPProperties().UnicastAddresses)
                             {
+                                UdpClient u = null;
                                 try
                                 {
                                     if (addr.Address.AddressFamily != AddressFamily.InterNetwork)
@@ -322,7 +323,7 @@ namespace EvleLix.UPnP.GaldaviaCamera.OemBrickcom
                                         AppHelper.IPv4AddressIfIndexDict[addr.Address.ToString()] = ifIndex;
                                     }
 
-                                    UdpClient u = new UdpClient();
+                                    u = new UdpClient();
 
                                     u.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
 
@@ -338,6 +339,8 @@ namespace EvleLix.UPnP.GaldaviaCamera.OemBrickcom
                                 }
                                 catch
                                 {
+                                    if (u != null)
+                                        u.Close();
                                 }
                             }
                         }
@@ -502,7 +505,10 @@ namespace EvleLix.UPnP.GaldaviaCamera.OemBrickcom
                     IPEndPoint remoteEP = new IPEndPoint(IPAddress.Any, 0);
 
                     if (u.BytesAvailableToRead < 0)
+                    {
+                        u.Close();
                         return -2;
+                    }
 
                     cmd.SendMulticast();
 
@@ -561,9 +567,10 @@ namespace EvleLix.UPnP.GaldaviaCamera.OemBrickcom
 
         class UdpPacketDeviceSearchReq : UdpPacketReq
         {
-            public UdpPacketDeviceSearchReq()
+            public UdpPacketDeviceSearchReq(ushort sessionId)
             {
                 mPacketTypeId = PacketTypeId.DeviceSearchReq;
+                mSessionId = sessionId;
             }
 
             public override string DeviceName
@@ -687,7 +694,7 @@ namespace EvleLix.UPnP.GaldaviaCamera.OemBrickcom
 
         public static int SendMulticastDeviceSearchReq(ushort sessionId)
         {
-            UdpPacketDeviceSearchReq cmd = new UdpPacketDeviceSearchReq();
+            UdpPacketDeviceSearchReq cmd = new UdpPacketDeviceSearchReq(sessionId);
             return cmd.SendMulticast();
         }
 
@@ -1052,7 +1059,9 @@ namespace EvleLix.UPnP.GaldaviaCamera.OemBrickcom
 
             UdpPacketNetworkConfigAck ack = new UdpPacketNetworkConfigAck(null);
 
-            ack.SendCmdAndListenForAck(cmd, 5 * 1000);
+            int err = ack.SendCmdAndListenForAck(cmd, 5 * 1000);
+            if (err < 0)
+                return err;
 
             if (ack.IsAckSuccess())
                 return 0;
@@ -1068,6 +1077,9 @@ namespace EvleLix.UPnP.GaldaviaCamera.OemBrickcom
             {
                 UpnpMulticastListener u = new UpnpMulticastListener(
                                                             UDP_MULTICAST_IP, UDP_MULTICAST_PORT);
+                // Closing the listener at exit ends the blocking receive, which would otherwise
+                // keep the process from ending.
+                AppDomain.CurrentDomain.ProcessExit += delegate { u.Close(); };
 
                 IPEndPoint remoteEP = new IPEndPoint(IPAddress.Any, 0);
 
