@@ -179,6 +179,33 @@ namespace EvleLix.Tests
             }
         }
 
+        class UnreachableCamera : UpnpDevice
+        {
+            public override int AuthenticateAdminUser(UpnpUserInfo userInfo)
+            {
+                throw new WebException("The camera cannot be reached.");
+            }
+        }
+
+        [Fact]
+        public void ACameraWhoseLoginFailsWithAnErrorCanBeOpenedAgain()
+        {
+            GuiControlDeviceList control = new GuiControlDeviceList();
+            Form form = new Form();
+            form.Controls.Add(control);
+            form.Show();
+            control.RefreshDeviceList(new UpnpDevice[] { new UnreachableCamera() });
+            ListView list = Gui.Find<ListView>(control).Single();
+            list.Items[0].Selected = true;
+            for (int i = 0; i < 2; i++)
+            {
+                Dialogs dialogs = new Dialogs(d => DialogResult.OK);
+                Assert.ThrowsAny<Exception>(() => Gui.Call(control, "OnDeviceListViewItemActivate", list, EventArgs.Empty));
+                dialogs.Dispose();
+                Assert.Single(dialogs.Seen);
+            }
+        }
+
         [Fact]
         public void SsdpSearchAddsTheCameraWhoseAnswerNamesItsDescriptionInCapitals()
         {

@@ -121,6 +121,7 @@ namespace EvleLix.UPnP.GUI
                 // show the dialog login
                 if (dialogLogin.ShowDialog() != DialogResult.OK)
                 {
+                    dialogLogin.Dispose();
                     return false;
                 }
                 userInfo = dialogLogin.GetUserInfo();
@@ -129,6 +130,7 @@ namespace EvleLix.UPnP.GUI
                     break;
                 }
             }
+            dialogLogin.Dispose();
             // Only a login that succeeded is stored, replacing any earlier entry for the same MAC
             // address.
             upnpDevice.AdminUserInfo = userInfo;
@@ -150,70 +152,78 @@ namespace EvleLix.UPnP.GUI
             mInActivateProcessing = true;
             this.Cursor = Cursors.WaitCursor;
 
-            foreach (ListViewItem lvi in mDeviceListView.SelectedItems)
+            try
             {
-                if (lvi.Tag == null) continue;
+                foreach (ListViewItem lvi in mDeviceListView.SelectedItems)
+                {
+                    if (lvi.Tag == null) continue;
 
-                UpnpDevice upnp = lvi.Tag as UpnpDevice;
-                if (upnp == null) continue;
-                if (DoAuthenticateAdminUser(upnp) == false)
-                {
-                    continue;
-                }
-                // Refresh the device, get the network settings and device description
-                Cursor.Current = Cursors.WaitCursor;
-                int r = 0;
-                // An exception is treated the same as a negative result: warn and move to the next
-                // item.
-                try
-                {
-                    r = upnp.RefreshNetworkSettings(UpnpDevice.RefreshNetworkSettingsOption.Default);
-                }
-                catch
-                {
-                    r = -1;
-                }
-                Cursor.Current = Cursors.Default;
-                if (r < 0)
-                {
-                    MessageBox.Show("No response from the device, please try again later.", upnp.DeviceName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    continue;
-                }
-
-                UpnpDeviceDescription upnpDesc = upnp.UpnpDeviceDesc;
-                if (upnpDesc == null) continue;
-
-                GuiDialogNetworkSettings guiNetworkSettings = new GuiDialogNetworkSettings();
-                guiNetworkSettings.SetNetworkSettings(upnp, upnp.NetworkSettings);
-                // ShowDialog
-                if (guiNetworkSettings.ShowDialog() != DialogResult.OK)
-                {
-                    continue;
-                }
-
-                // Change the network settings
-                UpnpNetworkSettings networkSettings = new UpnpNetworkSettings();
-                guiNetworkSettings.GetNetworkSettings(networkSettings);
-                // 0 from ConfigNetwork means the settings were applied.
-                if (upnp.ConfigNetwork(networkSettings, UpnpDevice.ConfigNetworkOption.Default) == 0)
-                {
-                    if (networkSettings.IPv4IpMode == UpnpNetworkSettings.IpMode.Static)
+                    UpnpDevice upnp = lvi.Tag as UpnpDevice;
+                    if (upnp == null) continue;
+                    if (DoAuthenticateAdminUser(upnp) == false)
                     {
-                        // SubItems[0] is the "No" text, so index 2 is the IP Address column. Only
-                        // a static address is written back; other modes keep the old text.
-                        lvi.SubItems[2].Text = networkSettings.IPv4Address;
+                        continue;
                     }
-                    // After a successful change, waits 9 × 300 ms ≈ 2.7 s while still pumping
-                    // events so the window keeps repainting.
-                    for (int i = 0; i < 9; ++i)
+                    // Refresh the device, get the network settings and device description
+                    Cursor.Current = Cursors.WaitCursor;
+                    int r = 0;
+                    // An exception is treated the same as a negative result: warn and move to the next
+                    // item.
+                    try
                     {
-                        AppHelper.DoAppEvents();
-                        System.Threading.Thread.Sleep(300);
+                        r = upnp.RefreshNetworkSettings(UpnpDevice.RefreshNetworkSettingsOption.Default);
+                    }
+                    catch
+                    {
+                        r = -1;
+                    }
+                    Cursor.Current = Cursors.Default;
+                    if (r < 0)
+                    {
+                        MessageBox.Show("No response from the device, please try again later.", upnp.DeviceName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        continue;
+                    }
+
+                    UpnpDeviceDescription upnpDesc = upnp.UpnpDeviceDesc;
+                    if (upnpDesc == null) continue;
+
+                    GuiDialogNetworkSettings guiNetworkSettings = new GuiDialogNetworkSettings();
+                    guiNetworkSettings.SetNetworkSettings(upnp, upnp.NetworkSettings);
+                    // ShowDialog
+                    if (guiNetworkSettings.ShowDialog() != DialogResult.OK)
+                    {
+                        guiNetworkSettings.Dispose();
+                        continue;
+                    }
+
+                    // Change the network settings
+                    UpnpNetworkSettings networkSettings = new UpnpNetworkSettings();
+                    guiNetworkSettings.GetNetworkSettings(networkSettings);
+                    guiNetworkSettings.Dispose();
+                    // 0 from ConfigNetwork means the settings were applied.
+                    if (upnp.ConfigNetwork(networkSettings, UpnpDevice.ConfigNetworkOption.Default) == 0)
+                    {
+                        if (networkSettings.IPv4IpMode == UpnpNetworkSettings.IpMode.Static)
+                        {
+                            // SubItems[0] is the "No" text, so index 2 is the IP Address column. Only
+                            // a static address is written back; other modes keep the old text.
+                            lvi.SubItems[2].Text = networkSettings.IPv4Address;
+                        }
+                        // After a successful change, waits 9 × 300 ms ≈ 2.7 s while still pumping
+                        // events so the window keeps repainting.
+                        for (int i = 0; i < 9; ++i)
+                        {
+                            AppHelper.DoAppEvents();
+                            System.Threading.Thread.Sleep(300);
+                        }
                     }
                 }
             }
-            mInActivateProcessing = false;
-            this.Cursor = null;
+            finally
+            {
+                mInActivateProcessing = false;
+                this.Cursor = null;
+            }
         }
 
         private bool mInActivateProcessing = false;
