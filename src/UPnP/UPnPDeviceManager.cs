@@ -204,9 +204,12 @@ namespace EvleLix.UPnP
             // Reset before any searcher starts. Nothing in this class sets it back to true except
             // the public setter.
             mSearchingDevicesDone = false;
-            foreach (UpnpSearcher upnpSearcher in mSearcherList)
+            lock (mSearcherList)
             {
-                upnpSearcher.StartSearching(timeoutMilliseconds, UpnpSearcher.SearchOption.Default);
+                foreach (UpnpSearcher upnpSearcher in mSearcherList)
+                {
+                    upnpSearcher.StartSearching(timeoutMilliseconds, UpnpSearcher.SearchOption.Default);
+                }
             }
             return 0;
         }

@@ -123,11 +123,12 @@ namespace EvleLix.UPnP
                     {
                         foreach (UnicastIPAddressInformation unicast in adaptor.GetIPProperties().UnicastAddresses)
                         {
+                            UdpClient udp = null;
                             try
                             {
                                 if (unicast.Address.AddressFamily == AddressFamily.InterNetwork)
                                 {
-                                    UdpClient udp = new System.Net.Sockets.UdpClient();
+                                    udp = new System.Net.Sockets.UdpClient();
                                     // ReuseAddress is set before Bind so several sockets can share
                                     // udpPort.
                                     udp.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
@@ -137,6 +138,8 @@ namespace EvleLix.UPnP
                             }
                             catch
                             {
+                                if (udp != null)
+                                    udp.Close();
                             }
                         }
                     }
