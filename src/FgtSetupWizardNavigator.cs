@@ -42,25 +42,25 @@ namespace EvleLix
 		private void InitializeComponentAfterCreated()
 		{	
 			this.localNavLabelsFromTopToBottom = new LocalNavLabel[]{
-				new LocalNavLabel(this.navWelcomeLabel, 1000),
-				new LocalNavLabel(this.navSystemGroupLabel, 0),
-				new LocalNavLabel(this.navPasswordLabel, 1100),
-				new LocalNavLabel(this.navTimezoneLabel, 1200),
-				new LocalNavLabel(this.navNetworkGroupLabel, 0),
-				new LocalNavLabel(this.navMgmtLabel, 1800),
-				new LocalNavLabel(this.navWanTopologyLabel, 2000),
-				new LocalNavLabel(this.navWanPrimaryLabel, 2010),
-				new LocalNavLabel(this.navWanSecondaryLabel, 2011),
-				new LocalNavLabel(this.navLoadBalancingLabel, 2300),
-				new LocalNavLabel(this.navModemLabel, 2400),
-				new LocalNavLabel(this.navLanLabel, 2500),
-				new LocalNavLabel(this.navWifiLabel, 2600),
-				new LocalNavLabel(this.navSecurityGroupLabel, 0),
-				new LocalNavLabel(this.navScheduleLabel, 3100),
-				new LocalNavLabel(this.navPolicyLabel, 3200),
-				new LocalNavLabel(this.navServerLabel, 3300),
-				new LocalNavLabel(this.navVpnLabel, 3400),
-				new LocalNavLabel(this.navSummaryLabel, 9000),
+				new LocalNavLabel(this.navWelcomeLabel, FgtSetupWizard.WIZID_WELCOME),
+				new LocalNavLabel(this.navSystemGroupLabel, FgtSetupWizard.WIZID_NULL),
+				new LocalNavLabel(this.navPasswordLabel, FgtSetupWizard.WIZID_PASSWORD),
+				new LocalNavLabel(this.navTimezoneLabel, FgtSetupWizard.WIZID_TIMEZONE),
+				new LocalNavLabel(this.navNetworkGroupLabel, FgtSetupWizard.WIZID_NULL),
+				new LocalNavLabel(this.navMgmtLabel, FgtSetupWizard.WIZID_MGMT),
+				new LocalNavLabel(this.navWanTopologyLabel, FgtSetupWizard.WIZID_WANTOPOLOGY),
+				new LocalNavLabel(this.navWanPrimaryLabel, FgtSetupWizard.WIZID_WANPRIMARY),
+				new LocalNavLabel(this.navWanSecondaryLabel, FgtSetupWizard.WIZID_WANSECONDARY),
+				new LocalNavLabel(this.navLoadBalancingLabel, FgtSetupWizard.WIZID_LOADBALANCING),
+				new LocalNavLabel(this.navModemLabel, FgtSetupWizard.WIZID_MODEM),
+				new LocalNavLabel(this.navLanLabel, FgtSetupWizard.WIZID_LAN),
+				new LocalNavLabel(this.navWifiLabel, FgtSetupWizard.WIZID_WIFI),
+				new LocalNavLabel(this.navSecurityGroupLabel, FgtSetupWizard.WIZID_NULL),
+				new LocalNavLabel(this.navScheduleLabel, FgtSetupWizard.WIZID_SCHEDULE),
+				new LocalNavLabel(this.navPolicyLabel, FgtSetupWizard.WIZID_POLICY),
+				new LocalNavLabel(this.navServerLabel, FgtSetupWizard.WIZID_SERVER),
+				new LocalNavLabel(this.navVpnLabel, FgtSetupWizard.WIZID_VPN),
+				new LocalNavLabel(this.navSummaryLabel, FgtSetupWizard.WIZID_SUMMARY),
 			};
 		}
 
@@ -225,7 +225,7 @@ namespace EvleLix
 					{
 						// Group headings (ID 0) get the visited color but keep the default cursor,
 						// so they don't look clickable.
-						if (localLabel.WizID != 0)
+						if (localLabel.WizID != FgtSetupWizard.WIZID_NULL)
 							wizLabel.Cursor = System.Windows.Forms.Cursors.Hand;
 						return;
 					}
@@ -277,19 +277,19 @@ namespace EvleLix
 			WizardLabel newNavLabel = null;
 			switch (wizPage.WizID)
 			{
-				case 1000: newNavLabel = this.navWelcomeLabel; break;
-				case 1100: newNavLabel = this.navPasswordLabel; break;
-				case 1200: newNavLabel = this.navTimezoneLabel; break;
-				case 1800: newNavLabel = this.navMgmtLabel; break;
-				case 2000: newNavLabel = this.navWanTopologyLabel; break;
+				case FgtSetupWizard.WIZID_WELCOME: newNavLabel = this.navWelcomeLabel; break;
+				case FgtSetupWizard.WIZID_PASSWORD: newNavLabel = this.navPasswordLabel; break;
+				case FgtSetupWizard.WIZID_TIMEZONE: newNavLabel = this.navTimezoneLabel; break;
+				case FgtSetupWizard.WIZID_MGMT: newNavLabel = this.navMgmtLabel; break;
+				case FgtSetupWizard.WIZID_WANTOPOLOGY: newNavLabel = this.navWanTopologyLabel; break;
 				
 				// These page IDs all belong to WAN pages. The page's primary or secondary flag
 				// decides which of the two WAN labels is highlighted.
-				case 2010:
-				case 2011:
-				case 2050:
-				case 2100:
-				case 2200:
+				case FgtSetupWizard.WIZID_WANPRIMARY:
+				case FgtSetupWizard.WIZID_WANSECONDARY:
+				case FgtSetupWizard.WIZID_ADSL:
+				case FgtSetupWizard.WIZID_WAN1:
+				case FgtSetupWizard.WIZID_WAN2:
 					if (wizPage is FgtSetupWizardPageWanBase)
 					{
 						FgtSetupWizardPageWanBase wizPageWan = wizPage as FgtSetupWizardPageWanBase;
@@ -298,15 +298,15 @@ namespace EvleLix
 					}
 					break;
 					
-				case 2300: newNavLabel = this.navLoadBalancingLabel; break;
-				case 2400: newNavLabel = this.navModemLabel; break;
-				case 2500: newNavLabel = this.navLanLabel; break;
-				case 2600: newNavLabel = this.navWifiLabel; break;
-				case 3100: newNavLabel = this.navScheduleLabel; break;
-				case 3200: newNavLabel = this.navPolicyLabel; break;
-				case 3300: newNavLabel = this.navServerLabel; break;
-				case 3400: newNavLabel = this.navVpnLabel; break;
-				case 9000: newNavLabel = this.navSummaryLabel; break;
+				case FgtSetupWizard.WIZID_LOADBALANCING: newNavLabel = this.navLoadBalancingLabel; break;
+				case FgtSetupWizard.WIZID_MODEM: newNavLabel = this.navModemLabel; break;
+				case FgtSetupWizard.WIZID_LAN: newNavLabel = this.navLanLabel; break;
+				case FgtSetupWizard.WIZID_WIFI: newNavLabel = this.navWifiLabel; break;
+				case FgtSetupWizard.WIZID_SCHEDULE: newNavLabel = this.navScheduleLabel; break;
+				case FgtSetupWizard.WIZID_POLICY: newNavLabel = this.navPolicyLabel; break;
+				case FgtSetupWizard.WIZID_SERVER: newNavLabel = this.navServerLabel; break;
+				case FgtSetupWizard.WIZID_VPN: newNavLabel = this.navVpnLabel; break;
+				case FgtSetupWizard.WIZID_SUMMARY: newNavLabel = this.navSummaryLabel; break;
 				default: break;
 			}
 			
@@ -361,7 +361,7 @@ namespace EvleLix
 				return;
 			}
 			
-			int targetWizID = 0;
+			int targetWizID = FgtSetupWizard.WIZID_NULL;
 			foreach (LocalNavLabel localLabel in this.localNavLabelsFromTopToBottom)
 			{
 				if (localLabel.WizLabel == sender)
@@ -372,7 +372,7 @@ namespace EvleLix
 			}
 			
 			// ID 0 means a group heading, or a label that is not in the array.
-			if (targetWizID == 0)
+			if (targetWizID == FgtSetupWizard.WIZID_NULL)
 			{
 				return;
 			}
