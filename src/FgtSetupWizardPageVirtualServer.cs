@@ -63,7 +63,7 @@ namespace EvleLix
 
                 // A topology value of 5 selects the 4G wording; any other value restores the
                 // cached text.
-                if (UsbZalnoFen.TemproaryWizardWanToplogy == 5)
+                if (UsbZalnoFen.TemproaryWizardWanToplogy == FgtSetupWizard.WAN_TOPOLOGY_5)
                 {
                     helpLabel.Text = helpStr4g;
                 }
