@@ -42,7 +42,7 @@ namespace EvleLix
         private WizardTextBox adslVpiTextBox;
         private WizardRadioButton pppoaRadioButton;
         private WizardLabel adslVpiHintLabel;
-        private WizardLabel wizardLabel1;
+        private WizardLabel adslVciHintLabel;
 
         public FgtSetupWizardPageAdsl()
         {
@@ -439,7 +439,7 @@ namespace EvleLix
             this.adslGroupBox = new EvleLix.FsguiGroupBox();
             this.adslVciTextBox = new EvleLix.WizardTextBox();
             this.adslVpiTextBox = new EvleLix.WizardTextBox();
-            this.wizardLabel1 = new EvleLix.WizardLabel();
+            this.adslVciHintLabel = new EvleLix.WizardLabel();
             this.adslVpiHintLabel = new EvleLix.WizardLabel();
             this.pppoaRadioButton = new EvleLix.WizardRadioButton();
             ((System.ComponentModel.ISupportInitialize)(this.helpPictureBox)).BeginInit();
@@ -723,7 +723,7 @@ namespace EvleLix
             // 
             this.adslGroupBox.Controls.Add(this.adslVciTextBox);
             this.adslGroupBox.Controls.Add(this.adslVpiTextBox);
-            this.adslGroupBox.Controls.Add(this.wizardLabel1);
+            this.adslGroupBox.Controls.Add(this.adslVciHintLabel);
             this.adslGroupBox.Controls.Add(this.adslVpiHintLabel);
             this.adslGroupBox.Controls.Add(this.adslVpiVciLabel);
             this.adslGroupBox.Controls.Add(this.adslMuxVcRadioButton);
@@ -755,15 +755,15 @@ namespace EvleLix
             this.adslVpiTextBox.Size = new System.Drawing.Size(40, 21);
             this.adslVpiTextBox.TabIndex = 2;
             // 
-            // wizardLabel1
+            // adslVciHintLabel
             // 
-            this.wizardLabel1.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.wizardLabel1.Location = new System.Drawing.Point(420, 9);
-            this.wizardLabel1.Name = "wizardLabel1";
-            this.wizardLabel1.Size = new System.Drawing.Size(61, 23);
-            this.wizardLabel1.TabIndex = 6;
-            this.wizardLabel1.Text = "(0 - 65535)";
-            this.wizardLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.adslVciHintLabel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.adslVciHintLabel.Location = new System.Drawing.Point(420, 9);
+            this.adslVciHintLabel.Name = "adslVciHintLabel";
+            this.adslVciHintLabel.Size = new System.Drawing.Size(61, 23);
+            this.adslVciHintLabel.TabIndex = 6;
+            this.adslVciHintLabel.Text = "(0 - 65535)";
+            this.adslVciHintLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // adslVpiHintLabel
             // 
