@@ -233,28 +233,28 @@ namespace EvleLix
 			{
 				// Reading this property also rewrites the box with the clamped value and refreshes
 				// the secondary label.
-				int num = this.ParseIntFromTextBox(this.wlbPrimaryTextBox, 0);
-				if (num < 0)
+				int weight = this.ParseIntFromTextBox(this.wlbPrimaryTextBox, 0);
+				if (weight < 0)
 				{
-					num = 0;
+					weight = 0;
 				}
-				else if (num > 100)
+				else if (weight > 100)
 				{
-					num = 100;
+					weight = 100;
 				}
-				this.wlbPrimaryTextBox.Text = num.ToString();
-				this.wlbSecondaryLabel.Text = "Secondary: " + (100 - num).ToString() + "%";
-				return num;
+				this.wlbPrimaryTextBox.Text = weight.ToString();
+				this.wlbSecondaryLabel.Text = "Secondary: " + (100 - weight).ToString() + "%";
+				return weight;
 			}
 			set
 			{
-				int num = (value >= 100 ? 100 : value);
-				if (num < 0)
+				int weight = (value >= 100 ? 100 : value);
+				if (weight < 0)
 				{
-					num = 0;
+					weight = 0;
 				}
-				this.wlbPrimaryTextBox.Text = num.ToString();
-				this.wlbSecondaryLabel.Text = "Secondary: " + (100 - num).ToString() + "%";
+				this.wlbPrimaryTextBox.Text = weight.ToString();
+				this.wlbSecondaryLabel.Text = "Secondary: " + (100 - weight).ToString() + "%";
 			}
 		}
 
@@ -330,38 +330,38 @@ namespace EvleLix
 		private void OnWlbPrimaryTextBoxTextChanged(object sender, EventArgs e)
 		{
 			string text = this.wlbPrimaryTextBox.Text.Trim();
-			int num;
+			int weight;
 			try
 			{
-				num = int.Parse(text);
+				weight = int.Parse(text);
 			}
 			catch (Exception)
 			{
-				num = 0;
+				weight = 0;
 			}
-			int num2 = num;
-			num = ((num >= 100) ? 100 : num);
-			if (num < 0)
+			int parsed = weight;
+			weight = ((weight >= 100) ? 100 : weight);
+			if (weight < 0)
 			{
-				num = 0;
+				weight = 0;
 			}
 			// Writing Text raises this handler again, but the second pass finds nothing to change,
 			// so it stops. Non-numeric input such as "abc" becomes "0", while an empty box is left
 			// empty.
-			if (num2 != num || (num == 0 && (this.wlbPrimaryTextBox.Text != "0" && this.wlbPrimaryTextBox.Text != "")))
+			if (parsed != weight || (weight == 0 && (this.wlbPrimaryTextBox.Text != "0" && this.wlbPrimaryTextBox.Text != "")))
 			{
-				this.wlbPrimaryTextBox.Text = num.ToString();
+				this.wlbPrimaryTextBox.Text = weight.ToString();
 			}
-			this.wlbSecondaryLabel.Text = "Secondary: " + (100 - num).ToString() + "%";
+			this.wlbSecondaryLabel.Text = "Secondary: " + (100 - weight).ToString() + "%";
 		}
 
 		public override bool DoValidating()
 		{
 			if (this.soRadioButton.Checked)
 			{
-				int num = this.ParseIntFromTextBox(this.soThresholdTextBox, 0);
+				int threshold = this.ParseIntFromTextBox(this.soThresholdTextBox, 0);
 				// The range matches the hint label. It is only checked when spillover is selected.
-				if (num < 0 || num > 2097000)
+				if (threshold < 0 || threshold > 2097000)
 				{
 					MessageBox.Show("Invalid spillover-threshold value.", "Invalid Spillover-threshold", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return false;
