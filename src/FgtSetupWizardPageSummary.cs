@@ -100,11 +100,11 @@ namespace EvleLix
 
 				// With designer rows at 30, 62 and 94 this is 64, moving password and time zone
 				// down to 94 and 126, directly above WAN at 158.
-				int shiftUp = modemLabel.Top - passwordLabel.Top;
-				passwordLabel.Top += shiftUp;
-				passwordText.Top += shiftUp;
-				timezoneLabel.Top += shiftUp;
-				timezoneText.Top += shiftUp;
+				int shiftDown = modemLabel.Top - passwordLabel.Top;
+				passwordLabel.Top += shiftDown;
+				passwordText.Top += shiftDown;
+				timezoneLabel.Top += shiftDown;
+				timezoneText.Top += shiftDown;
 
 				wanPrimaryLabel.Text = "WAN Settings";
 				wanPrimaryLabel.Top = wanSecondaryLabel.Top;
@@ -127,11 +127,11 @@ namespace EvleLix
 
 				// 94 - 62 = 32, so password moves to 62 and time zone to 94, closing the gap above
 				// WAN at 126.
-				int shiftUp = modemLabel.Top - timezoneLabel.Top;
-				passwordLabel.Top += shiftUp;
-				passwordText.Top += shiftUp;
-				timezoneLabel.Top += shiftUp;
-				timezoneText.Top += shiftUp;
+				int shiftDown = modemLabel.Top - timezoneLabel.Top;
+				passwordLabel.Top += shiftDown;
+				passwordText.Top += shiftDown;
+				timezoneLabel.Top += shiftDown;
+				timezoneText.Top += shiftDown;
 			}
 			else if (fgt.IsZalnoFen40C() || fgt.IsZalnoFen100D() || fgt.IsZalnoFen300C() || fgt.IsZalnoFen600C() || fgt.IsZalnoFen800C() || fgt.IsZalnoFen1000C())
 			{
@@ -179,19 +179,19 @@ namespace EvleLix
 				int firstText = timezoneText.Top;
 				// Row pitch, 62 - 30 = 32, so the first free slot is 94 and LAN lands at 94, 126
 				// or 158.
-				int showUpY = timezoneText.Top - passwordText.Top;
-				firstText += showUpY;
+				int rowPitch = timezoneText.Top - passwordText.Top;
+				firstText += rowPitch;
 
 				if (fgt.IsMgmtWizardEnabled())
 				{
 					modemLabel.Top = modemText.Top = firstText;
-					firstText += showUpY;
+					firstText += rowPitch;
 				}
 
 				if (fgt.IsWan1WizardEnabled())
 				{
 					wanPrimaryLabel.Top = wanPrimaryText.Top = firstText;
-					firstText += showUpY;
+					firstText += rowPitch;
 				}
 
 				lanLabel.Top = lanText.Top = firstText;
