@@ -1976,23 +1976,23 @@ namespace EvleLix
             wizButtonCancel.Text = "Exit";
             this.Cursor = Cursors.Default;
 
-            string temp = "";
+            string errCodeText = "";
             // A negative result is a failed save, told with the code in parentheses.
             if (startErrCode < 0)
             {
-                temp = " (" + startErrCode.ToString() + ")";
-                MessageBox.Show("Failed to save the device settings." + temp, "EvlaNia", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                errCodeText = " (" + startErrCode.ToString() + ")";
+                MessageBox.Show("Failed to save the device settings." + errCodeText, "EvlaNia", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
 
             // The follow-up text names the web manager only when IsWebAvailable reports it.
             if (this.UsbZalnoFen.IsWebAvailable())
             {
-                MessageBox.Show("The basic configuration has been saved successfully. You can explore the full range of configuration options by using Web-based Manager or Command Line Interface." + temp, "EvlaNia", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("The basic configuration has been saved successfully. You can explore the full range of configuration options by using Web-based Manager or Command Line Interface.", "EvlaNia", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
-            MessageBox.Show("The basic configuration has been saved successfully. You can explore the full range of configuration options by using Command Line Interface." + temp, "EvlaNia", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("The basic configuration has been saved successfully. You can explore the full range of configuration options by using Command Line Interface.", "EvlaNia", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         public event EventHandler WizardCancelButtonClick;
