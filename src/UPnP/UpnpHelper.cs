@@ -158,11 +158,11 @@ namespace EvleLix.UPnP
         // returns minus the number of UdpClients that failed to send
         public static int SendMulticastPacket(int localPort, byte[] packetData, IPEndPoint remoteEndPoint)
         {
-            List<UdpClient> udps = CreateUdpClientForAllInterfaces(localPort); ;
+            List<UdpClient> udps = CreateUdpClientForAllInterfaces(localPort);
             if (udps == null)
                 return -1;
 
-            int biastrue = 0;
+            int result = 0;
             try
             {
                 foreach (UdpClient udp in udps)
@@ -175,13 +175,13 @@ namespace EvleLix.UPnP
                     {
                         // Each failed send lowers the result by one. A result of 0 also covers the
                         // case where no client was created.
-                        biastrue--;
+                        result--;
                     }
                 }
             }
             catch
             {
-                biastrue--;
+                result--;
             }
 
             // Clients are closed whether or not their sends succeeded.
@@ -198,7 +198,7 @@ namespace EvleLix.UPnP
 
             udps.Clear();
             udps = null;
-            return biastrue;
+            return result;
         }
     }
 }
