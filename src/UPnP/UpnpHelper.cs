@@ -20,7 +20,7 @@ namespace EvleLix.UPnP
         {
             try
             {
-                return (UInt16)( (UInt16)bytes[index] | (UInt16)(bytes[index + 1] << 8) );
+                return (UInt16)(bytes[index] | (bytes[index + 1] << 8));
             }
             catch
             {
@@ -35,7 +35,7 @@ namespace EvleLix.UPnP
         {
             try
             {
-                return (UInt16)((UInt16)bytes[index + 1] | (UInt16)(bytes[index] << 8));
+                return (UInt16)(bytes[index + 1] | (bytes[index] << 8));
             }
             catch
             {
@@ -51,7 +51,7 @@ namespace EvleLix.UPnP
         {
             try
             {
-                return (UInt32)(bytes[index] | (UInt32)(bytes[index + 1] << 8) | (UInt32)(bytes[index + 2] << 16) | (UInt32)(bytes[index + 3] << 24));
+                return (UInt32)(bytes[index] | (bytes[index + 1] << 8) | (bytes[index + 2] << 16) | (bytes[index + 3] << 24));
             }
             catch
             {
@@ -66,7 +66,7 @@ namespace EvleLix.UPnP
         {
             try
             {
-                return (UInt32)(bytes[index + 3] | (UInt32)(bytes[index + 2] << 8) | (UInt32)(bytes[index + 1] << 16) | (UInt32)(bytes[index] << 24));
+                return (UInt32)(bytes[index + 3] | (bytes[index + 2] << 8) | (bytes[index + 1] << 16) | (bytes[index] << 24));
             }
             catch
             {
@@ -128,7 +128,7 @@ namespace EvleLix.UPnP
                             {
                                 if (unicast.Address.AddressFamily == AddressFamily.InterNetwork)
                                 {
-                                    udp = new System.Net.Sockets.UdpClient();
+                                    udp = new UdpClient();
                                     // ReuseAddress is set before Bind so several sockets can share
                                     // udpPort.
                                     udp.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
