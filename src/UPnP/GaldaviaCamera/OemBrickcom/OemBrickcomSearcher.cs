@@ -61,7 +61,7 @@ namespace EvleLix.UPnP.GaldaviaCamera.OemBrickcom
             try
             {
                 // create listen socket && send/receive buffer
-                multicastListener = new UpnpMulticastListener("234.2.2.9", 14675);
+                multicastListener = new UpnpMulticastListener(OemBrickcomUdpProtocol.UDP_MULTICAST_IP, OemBrickcomUdpProtocol.UDP_MULTICAST_PORT);
                 IPEndPoint receiveEndpoint = new IPEndPoint(IPAddress.Any, 0);
 
 
