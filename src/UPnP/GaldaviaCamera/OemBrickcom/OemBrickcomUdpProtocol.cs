@@ -214,8 +214,7 @@ namespace EvleLix.UPnP.GaldaviaCamera.OemBrickcom
                 {
                     try
                     {
-                        UpnpByteList ou = MakePacketByteList();
-                        mPacketBytes = ou.ToArray();
+                        mPacketBytes = MakePacketByteList().ToArray();
                     }
                     catch
                     {
@@ -858,8 +857,6 @@ namespace EvleLix.UPnP.GaldaviaCamera.OemBrickcom
                      return null;
                  }
 
-
-            UpnpDeviceList receivedDeviceList = new UpnpDeviceList();
 
             Stopwatch sw = Stopwatch.StartNew();
 
