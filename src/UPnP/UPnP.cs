@@ -183,11 +183,11 @@ namespace EvleLix.UPnP
                             continue;
 
                         // download device descriptor xml
-                        UpnpSearcherSsdpHttpClient ssdHttpClient = new UpnpSearcherSsdpHttpClient(this);
+                        UpnpSearcherSsdpHttpClient ssdpHttpClient = new UpnpSearcherSsdpHttpClient(this);
                         // The address must be captured now, because the next Receive overwrites
                         // udpAddr while this download is still running.
-                        ssdHttpClient.UdpIpAddress = udpAddr.Address.ToString();
-                        ssdHttpClient.DownloadStringAsync(new Uri(locationUrl));
+                        ssdpHttpClient.UdpIpAddress = udpAddr.Address.ToString();
+                        ssdpHttpClient.DownloadStringAsync(new Uri(locationUrl));
                     }
                     catch
                     {
