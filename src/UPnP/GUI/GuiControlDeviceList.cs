@@ -99,11 +99,7 @@ namespace EvleLix.UPnP.GUI
                 // The MAC-to-login table is shared, so every access takes its lock.
                 lock (UpnpHelper.MacAddressUserInfoDict)
                 {
-                    UpnpUserInfo userInfo2 = null;
-                    if (UpnpHelper.MacAddressUserInfoDict.TryGetValue(upnpDevice.MacAddress, out userInfo2))
-                    {
-                        userInfo = userInfo2;
-                    }
+                    UpnpHelper.MacAddressUserInfoDict.TryGetValue(upnpDevice.MacAddress, out userInfo);
                 }
             }
             // AuthenticateAdminUser returns 0 on success.
