@@ -136,10 +136,9 @@ static void header(unsigned char *p, const Camera *c, unsigned type, int result,
     }
 }
 
-static int answer(const Camera *c, unsigned type, const unsigned char *req, unsigned char *p)
+static int answer(Camera *c, unsigned type, const unsigned char *req, unsigned char *p)
 {
     char user[30], password[30], ip[32];
-    Camera *w = (Camera *)c;
     switch (type) {
     case SEARCH:
         snprintf(ip, sizeof ip, "MyIP=%s", c->ip);
@@ -178,16 +177,16 @@ static int answer(const Camera *c, unsigned type, const unsigned char *req, unsi
         put_u32(p, 76, c->https_port);
         return 80;
     case CONFIG:
-        w->mode = get_u32(req, 64) <= 2 ? get_u32(req, 64) : 1;
-        if (w->mode != 1) {
-            get_str(req, 68, 16, w->ip);
-            get_str(req, 84, 16, w->mask);
-            get_str(req, 100, 16, w->gateway);
-            get_str(req, 116, 16, w->dns1);
-            get_str(req, 132, 16, w->dns2);
+        c->mode = get_u32(req, 64) <= 2 ? get_u32(req, 64) : 1;
+        if (c->mode != 1) {
+            get_str(req, 68, 16, c->ip);
+            get_str(req, 84, 16, c->mask);
+            get_str(req, 100, 16, c->gateway);
+            get_str(req, 116, 16, c->dns1);
+            get_str(req, 132, 16, c->dns2);
         }
-        get_str(req, 152, 30, w->pppoe_user);
-        get_str(req, 182, 30, w->pppoe_password);
+        get_str(req, 152, 30, c->pppoe_user);
+        get_str(req, 182, 30, c->pppoe_password);
         header(p, c, CONFIG + 1, CONFIG_OK, "");
         return 192;
     }
