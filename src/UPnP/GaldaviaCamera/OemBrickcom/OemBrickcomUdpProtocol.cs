@@ -837,31 +837,32 @@ namespace EvleLix.UPnP.GaldaviaCamera.OemBrickcom
 
             try
             {
-                 UpnpMulticastListener u = new UpnpMulticastListener(
+                UpnpMulticastListener u = new UpnpMulticastListener(
                                                             UDP_MULTICAST_IP, UDP_MULTICAST_PORT);
 
-                 IPEndPoint remoteEP = new IPEndPoint(IPAddress.Any, 0);
+                IPEndPoint remoteEP = new IPEndPoint(IPAddress.Any, 0);
 
-                 if(u.BytesAvailableToRead>=0)
-                 {
-                     UdpPacketReq packet = new UdpPacketNetworkQueryReq(upnpDevice);
+                if (u.BytesAvailableToRead >= 0)
+                {
+                    UdpPacketReq packet = new UdpPacketNetworkQueryReq(upnpDevice);
 
-                     packet.SendMulticast();
+                    packet.SendMulticast();
 
-                     packet = new UdpPacketHttpInfoQueryReq(upnpDevice);
-                     packet.SendMulticast();
-                 }
-                 else{
-                     u.Close();
-                     u=null;
-                     return null;
-                 }
+                    packet = new UdpPacketHttpInfoQueryReq(upnpDevice);
+                    packet.SendMulticast();
+                }
+                else
+                {
+                    u.Close();
+                    u = null;
+                    return null;
+                }
 
 
-            Stopwatch sw = Stopwatch.StartNew();
+                Stopwatch sw = Stopwatch.StartNew();
 
-            bool networkFound = false;
-            bool httpFound = false;
+                bool networkFound = false;
+                bool httpFound = false;
 
                 while (sw.ElapsedMilliseconds < (5 * 1000))
                 {
@@ -923,17 +924,17 @@ namespace EvleLix.UPnP.GaldaviaCamera.OemBrickcom
                     }
                 }
 
-            u.Close();
-            u = null;
+                u.Close();
+                u = null;
 
-            if (!networkFound || !httpFound)
+                if (!networkFound || !httpFound)
+                    return null;
+            }
+            catch
+            {
+
                 return null;
-                    }
-                    catch
-                    {
-
-                        return null;
-                    }
+            }
 
             if (networkSettings == null)
                 networkSettings = new UpnpNetworkSettings();
