@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-
 namespace EvleLix
 {
     public class ZalnoFen:GaldaviaDevice
@@ -570,8 +569,7 @@ namespace EvleLix
                     {
                         // Bitmap construction can throw on a missing or unreadable image. The
                         // exception is swallowed so the fallback below is used.
-                        System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(fmi.PngFileB);
-                        return bmp;
+                        return new System.Drawing.Bitmap(fmi.PngFileB);
                     }
                     catch (System.Exception)
                     {
@@ -926,9 +924,7 @@ namespace EvleLix
 
         public bool IsGaldaviaOSv43orLater()
         {
-            int retVal = FsutpDll.FsutpDeviceIsGaldaviaOSv43orLater(deviceId);
-
-            return (retVal != 0);
+            return (FsutpDll.FsutpDeviceIsGaldaviaOSv43orLater(deviceId) != 0);
         }
 
         public bool IsGaldaviaOSv5orLater()
@@ -1021,27 +1017,22 @@ namespace EvleLix
         {
             // Overwrites deviceInfo, which the platform checks, the update context and the
             // remember calls all read from.
-            int errorCode = FsutpDll.FsutpDeviceGetDeviceInfo(deviceId, out deviceInfo);
-
-            return errorCode;
+            return FsutpDll.FsutpDeviceGetDeviceInfo(deviceId, out deviceInfo);
         }
 
         public int ModemDetect(ref FsFgtModemInfo mi)
         {
-            int errorCode = FsutpDll.FsutpDeviceFgtModemDetect(deviceId, ref mi);
-            return errorCode;
+            return FsutpDll.FsutpDeviceFgtModemDetect(deviceId, ref mi);
         }
 
         public int DhcpRenew(ref FsFgtNetInterfaceInfo ni)
         {
-            int errorCode = FsutpDll.FsutpDeviceFgtDhcpRenew(deviceId, ref ni);
-            return errorCode;
+            return FsutpDll.FsutpDeviceFgtDhcpRenew(deviceId, ref ni);
         }
 
         public int QueryDynamicNetInterfaceInfo(ref FsFgtNetInterfaceInfo ni)
         {
-            int errorCode = FsutpDll.FsutpDeviceFgtQueryDynamicNetInterfaceInfo(deviceId, ref ni);
-            return errorCode;
+            return FsutpDll.FsutpDeviceFgtQueryDynamicNetInterfaceInfo(deviceId, ref ni);
         }
 
         public int LoadConfig(uint loadOptions)
@@ -1088,9 +1079,7 @@ namespace EvleLix
             // configuration includes the current WizardSettings.info.
             FsutpDll.FsutpDeviceSetFgtWizardSettingsInfo(deviceId, ref WizardSettings.info);
 
-            int errorCode = FsutpDll.FsutpDeviceSaveConfig(deviceId, saveOptions);
-
-            return errorCode;
+            return FsutpDll.FsutpDeviceSaveConfig(deviceId, saveOptions);
         }
 
         public int RememberDevice(Boolean isRemembered)
@@ -1100,25 +1089,20 @@ namespace EvleLix
             {
                 return 0;
             }
-            int errorCode = FsupdDll.FsupdFgtRememberDevice(ref this.deviceInfo, (isRemembered == true) ? 1 : 0);
-            return errorCode;
+            return FsupdDll.FsupdFgtRememberDevice(ref this.deviceInfo, (isRemembered == true) ? 1 : 0);
         }
 
         public bool IsRemembered()
         {
             // Only a positive result counts as remembered. Zero and negative both give false here.
-            int errorCode = FsupdDll.FsupdFgtIsRemembered(ref this.deviceInfo);
-
-            return (errorCode > 0);
+            return (FsupdDll.FsupdFgtIsRemembered(ref this.deviceInfo) > 0);
         }
 
         public bool IsRememberDisabled()
         {
             // Only exactly 0 means disabled. A negative result makes both this and IsRemembered
             // false.
-            int errorCode = FsupdDll.FsupdFgtIsRemembered(ref this.deviceInfo);
-
-            return (errorCode == 0);
+            return (FsupdDll.FsupdFgtIsRemembered(ref this.deviceInfo) == 0);
         }
 
         public RegStatus GetRegStatus()
@@ -1152,9 +1136,7 @@ namespace EvleLix
             // that returned 0.
             this.newFirmwareVersion = "";
 
-            int errorCode = FsupdDll.FsupdFgtStartCheckForUpdate(ref fgtUpdateContext);
-
-            return errorCode;
+            return FsupdDll.FsupdFgtStartCheckForUpdate(ref fgtUpdateContext);
         }
 
         public Boolean IsCheckForUpdateDone(out string errorDesc)
@@ -1224,8 +1206,7 @@ namespace EvleLix
 
         public UInt32 GetFirmwareVersionU32()
         {
-            UInt32 r = 0;
-            return r;
+            return 0;
         }
 
         /// <summary>
