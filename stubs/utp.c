@@ -249,7 +249,6 @@ static void add_interface(Device *d, char *value)
     }
 }
 
-
 static void set_version(Device *d, const char *v)
 {
     d->major = d->minor = d->patch = 0;
@@ -1026,7 +1025,6 @@ int FsutpDeviceSaveConfig(uint32_t id, uint32_t options)
     return 0;
 }
 
-/* Reads the stand-in header of an image: platform id, version and build. */
 /* Opens a file the way Windows does, taking '\\' as a separator too. */
 static FILE *open_file(const char *path)
 {
@@ -1038,6 +1036,7 @@ static FILE *open_file(const char *path)
     return fopen(p, "rb");
 }
 
+/* Reads the stand-in header of an image: platform id, version and build. */
 static int read_header(const char *path, char *platform, unsigned *major, unsigned *minor, unsigned *patch, unsigned *build)
 {
     char line[256];
