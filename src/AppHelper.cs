@@ -14,17 +14,17 @@ namespace EvleLix
         public static bool IPv4AddressValidate(String ipAddressStr)
         {
             bool ipValidate = false;
-            int dnLen = 0;
+            int dotCount = 0;
             for (int loop = 0; loop < ipAddressStr.Length; loop++)
             {
                 if (ipAddressStr[loop] == '.')
                 {
-                    dnLen++;
+                    dotCount++;
                 }
             }
             // Exactly three dots are required because IPAddress.Parse also accepts shorter forms
             // such as "10.1". A null string throws before the try, at Length.
-            if (dnLen == 3)
+            if (dotCount == 3)
             {
                 try
                 {
