@@ -957,17 +957,17 @@ namespace EvleLix
 
 		private void OnConfigWizButtonClick(Object sender, EventArgs e)
 		{
-			EmulateClickOnNavBar(2130);
+			EmulateClickOnNavBar(MainFrameNavControl.NAVID_DEVICE_ZALNOFEN_WIZ);
 		}
 
 		private void OnConfigWebButtonClick(Object sender, EventArgs e)
 		{
-			EmulateClickOnNavBar(2110);
+			EmulateClickOnNavBar(MainFrameNavControl.NAVID_DEVICE_ZALNOFEN_WEB);
 		}
 
 		private void OnConfigCliButtonClick(Object sender, EventArgs e)
 		{
-			EmulateClickOnNavBar(2120);
+			EmulateClickOnNavBar(MainFrameNavControl.NAVID_DEVICE_ZALNOFEN_CLI);
 		}
 
 		private void OnRememberCheckBoxCheckedChanged(Object sender, EventArgs e)
