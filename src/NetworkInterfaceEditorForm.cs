@@ -53,7 +53,7 @@ namespace EvleLix
         private RadioButton networkAddrManualRadioButton;
         private Label networkAddrModeLbl;
         private Panel bottomPanel;
-        private Button CancelButton;
+        private Button cancelButton;
         private Button OkButton;
         #endregion
         
@@ -259,7 +259,7 @@ namespace EvleLix
                 this.networkIconPictureBox = new System.Windows.Forms.PictureBox();
                 this.networkInterfaceNameLbl = new System.Windows.Forms.Label();
                 this.bottomPanel = new System.Windows.Forms.Panel();
-                this.CancelButton = new System.Windows.Forms.Button();
+                this.cancelButton = new System.Windows.Forms.Button();
                 this.OkButton = new System.Windows.Forms.Button();
                 this.networkGroupBox.SuspendLayout();
                 this.networkEditorPanel.SuspendLayout();
@@ -684,7 +684,7 @@ namespace EvleLix
                 // 
                 // bottomPanel
                 // 
-                this.bottomPanel.Controls.Add(this.CancelButton);
+                this.bottomPanel.Controls.Add(this.cancelButton);
                 this.bottomPanel.Controls.Add(this.OkButton);
                 this.bottomPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
                 this.bottomPanel.Location = new System.Drawing.Point(0, 325);
@@ -694,13 +694,13 @@ namespace EvleLix
                 // 
                 // CancelButton
                 // 
-                this.CancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-                this.CancelButton.Location = new System.Drawing.Point(554, 3);
-                this.CancelButton.Name = "CancelButton";
-                this.CancelButton.Size = new System.Drawing.Size(110, 27);
-                this.CancelButton.TabIndex = 1;
-                this.CancelButton.Text = "Cancel";
-                this.CancelButton.UseVisualStyleBackColor = true;
+                this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                this.cancelButton.Location = new System.Drawing.Point(554, 3);
+                this.cancelButton.Name = "CancelButton";
+                this.cancelButton.Size = new System.Drawing.Size(110, 27);
+                this.cancelButton.TabIndex = 1;
+                this.cancelButton.Text = "Cancel";
+                this.cancelButton.UseVisualStyleBackColor = true;
                 // 
                 // OkButton
                 // 
