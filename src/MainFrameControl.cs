@@ -719,7 +719,7 @@ namespace EvleLix
 			if (mainViewDevice == null)
 			{
 				mainViewDevice = new MainFrameViewDevice();
-				mainViewDevice.NavBar = mainNavControl.NavPainDevice.NavBar;
+				mainViewDevice.NavBar = mainNavControl.NavPaneDevice.NavBar;
 				mainViewDevice.Dock = DockStyle.Fill;
 
 				AddMainView(mainViewDevice);

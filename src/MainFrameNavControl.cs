@@ -71,7 +71,7 @@ namespace EvleLix
 			set { guiController = value; }
 		}
 
-		public MainFrameNavPane NavPainDevice
+		public MainFrameNavPane NavPaneDevice
 		{
 			get { return navPaneDevice; }
 		}
