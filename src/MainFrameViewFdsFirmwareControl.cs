@@ -15,7 +15,7 @@ namespace EvleLix
         /// </summary>
         private int defaultHeight = 0;
         private ZalnoFen usbZalnoFen = null;
-        private MouseEventHandler highlightMouseDownHander = null;
+        private MouseEventHandler highlightMouseDownHandler = null;
         /// <summary>
         /// Expanded state of the uploaded list. Only the triangle click handler flips it.
         /// </summary>
@@ -147,7 +147,7 @@ namespace EvleLix
         /// </summary>
         public void SetMouseDownHandler(MouseEventHandler mouseDownHandler)
         {
-            highlightMouseDownHander = mouseDownHandler;
+            highlightMouseDownHandler = mouseDownHandler;
 
             this.MouseDown += mouseDownHandler;
             modelNameLabel.MouseDown += mouseDownHandler;
@@ -184,10 +184,10 @@ namespace EvleLix
         }
         public void Highlight()
         {
-            if (highlightMouseDownHander != null)
+            if (highlightMouseDownHandler != null)
             {
                 // Event args are null here, so the handler must not read them.
-                highlightMouseDownHander(this, null);
+                highlightMouseDownHandler(this, null);
             }
         }
 
