@@ -48,7 +48,7 @@ namespace EvleLix
 			this.SuspendLayout();
 			fgtNavPane.NavControl = null;
 			fgtNavPane.NavPaneParent = this;
-			fgtNavPane.NavID = MainFrameNavControl.NAVID_CONSOLE_ZALNOFEN; ;
+			fgtNavPane.NavID = MainFrameNavControl.NAVID_CONSOLE_ZALNOFEN;
 			fgtNavPane.Dock = System.Windows.Forms.DockStyle.Top;
 			fgtNavPane.UsbZalnoFen = fgt;
 			// The pane and the panel both grow by the row height, e.g. pane 301 plus a 50 high row

@@ -55,7 +55,7 @@ namespace EvleLix
                 checkedPictureBox.Location = new Point(buildLabel.Right, 4);
                 checkedPictureBox.Size = new Size(16 - 2, 16 - 2);
                 checkedPictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
-                checkedPictureBox.Image = Properties.Resources.CheckedA; ;
+                checkedPictureBox.Image = Properties.Resources.CheckedA;
 
                 downloadButton = new FsguiButton();
                 downloadButton.AutoSize = false;
