@@ -520,9 +520,9 @@ namespace EvleLix
 				return;
 			}
 
-			// Fds and Fdni share one view, as do Tools and ToolsVimg below. The view keeps the
-			// NavBar from whichever was clicked first, so that bar is the one highlighted
-			// afterwards.
+			// The GaldaviaGuard pane and its firmware bar share one view, as do Tools and its
+			// watermark bar below. The view keeps the NavBar from whichever was clicked first, so
+			// that bar is the one highlighted afterwards.
 			if (navBar.NavID == MainFrameNavControl.NAVID_FORTIGUARD)
 			{
 				Cursor.Current = Cursors.WaitCursor;
