@@ -18,10 +18,17 @@ namespace EvleLix.Tests
         // Mono leaves a dialog shown again out of Application.OpenForms, so those seen are kept.
         readonly HashSet<Form> known = new HashSet<Form>();
         public readonly List<string> Seen = new List<string>();
+        // A dialog that closes by itself, such as WaitForm, can come and go between two ticks, so
+        // each one is also looked at on its Shown. Mono tells of each form it shows, before its
+        // Shown, through the internal Application.FormAdded.
+        static readonly EventInfo formAdded = typeof(Application).GetEvent("FormAdded", BindingFlags.Static | BindingFlags.NonPublic);
+        readonly HashSet<Form> hooked = new HashSet<Form>();
+        readonly EventHandler check;
+        readonly EventHandler hook;
 
         public Dialogs(Func<Form, DialogResult?> answer)
         {
-            timer.Tick += (sender, e) =>
+            check = (sender, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => known.Add(f)))
                     form.VisibleChanged += (s, a) => answered.Remove((Form)s);
@@ -35,11 +42,21 @@ namespace EvleLix.Tests
                         form.DialogResult = result.Value;
                 }
             };
+            hook = (sender, e) =>
+            {
+                if (hooked.Add((Form)sender))
+                    ((Form)sender).Shown += check;
+            };
+            timer.Tick += check;
             timer.Start();
+            formAdded.GetAddMethod(true).Invoke(null, new object[] { hook });
         }
 
         public void Dispose()
         {
+            formAdded.GetRemoveMethod(true).Invoke(null, new object[] { hook });
+            foreach (Form form in hooked)
+                form.Shown -= check;
             timer.Dispose();
         }
     }
